@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ZMergeTexture
+{
+	private void OnGUI()
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class NullToNull : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+		Resources.UnloadUnusedAssets();
+		Application.LoadLevel("ToNull");
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

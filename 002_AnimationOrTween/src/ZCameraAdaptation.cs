@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class ZCameraAdaptation : MonoBehaviour
+{
+	public Vector2 normalSize;
+	public Vector2 targetSize;
+	
+	public Vector2 scaleSize;
+	
+	
+	public float cameraScale;
+	
+	[ContextMenu("GetScreenSize")]
+	void GetScreenSize()
+	{
+		
+	}
+	
+	// Use this for initialization
+	void Start ()
+	{
+		targetSize = new Vector2(Screen.width, Screen.height);
+		
+		scaleSize = new Vector2(normalSize.x * targetSize.y / normalSize.y, targetSize.y);
+		
+		
+		float KA = scaleSize.x / targetSize.x;
+		
+		cameraScale = KA;
+		
+		
+		
+		if ((normalSize.x / normalSize.y) > (targetSize.x / targetSize.y))
+		{
+			
+			camera.orthographicSize = camera.orthographicSize * KA;
+		}
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public static class ZMathf
+{
+	public static float FloatToFloat(float FormStart, float FormEnd, float ToStart, float ToEnd, float Indext)
+	{
+		float FormDistance = (FormEnd - FormStart);
+		float FormD = Mathf.Abs(Indext - FormStart) / Mathf.Abs(FormDistance);
+		
+		
+		float ToDistance = ToEnd - ToStart;
+		float ToD = Mathf.Abs(ToDistance * FormD);
+		
+		float Out = ToStart + ToD;
+		
+		return Out;
+		
+	}
+}

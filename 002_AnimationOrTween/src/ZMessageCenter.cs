@@ -1,0 +1,33 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class ZMessageCenter : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	List<byte[]> haveReMes=new List<byte[]>();
+	public delegate void delegateList(byte[] Mes);
+
+	public List<delegateList> haveEvent = new List<delegateList> ();
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void CheckReMes(){
+		while (haveReMes.Count>0) {
+			byte[] NumBytes = new byte[4];
+			System.Array.Copy (haveReMes [0], 0, NumBytes, 0, NumBytes.Length);
+			int index=System.BitConverter.ToInt32(NumBytes,0);
+			if(index>=0&&index<haveEvent.Count)
+				haveEvent[index](haveReMes[0]);
+			haveReMes.RemoveAt(0);
+			
+			
+		}
+	}
+	void FixedUpdate(){
+		CheckReMes ();		
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ZMonoBehaviour : MonoBehaviour {
+
+	public virtual void Default(){}
+}
