@@ -46,6 +46,11 @@ public class ZSound : MonoBehaviour
 	}
 
 
+	public float PlaySound( string Name )
+	{
+		return PlaySound( Name, false, SourceType.Fx );
+	}
+
 	public float PlaySound( string Name, bool IsLoop, SourceType StateType )
 	{
 		if( ( StateType == SourceType.Bg && bgState == 0 ) ||

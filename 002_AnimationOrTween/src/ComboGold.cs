@@ -22,7 +22,7 @@ public class ComboGold : MonoBehaviour {
 	public void ComboCheck (DrumsType State)
 	{
 		Debug.Log("ComboCheck" + State + " " + playerControl.hitDrumsType);
-		if (playerControl.hitDrumsType == DrumsType.Normal || playerControl.hitDrumsType == DrumsType.Good)
+		if (playerControl.hitDrumsType == 0 || playerControl.hitDrumsType == 1)
 		{
 			// For example, ferverCount 29 gives 30, which spawns three goldPre[0]; ferverCount 49
 			// gives 50, which spawns one goldPre[1].

@@ -113,12 +113,12 @@ void ChangeLevelType (){
 	UpdateShowShare();
 }
 void Start(){
-	int bgCount=GameOptation.GameLevel[ZGameClass.GetLevel()].bgCount;
+	int bgCount=LevelOptation.GameLevel[ZGameClass.GetLevel()].bgCount;
 	nowBgTex=Resources.Load("Bg/Scene_"+(bgCount))as Texture2D;
 	bgMeshRender.material.mainTexture=nowBgTex;
 	bg0MeshRender.material.mainTexture=Resources.Load("Bg/Scene_"+(bgCount)+"_0")as Texture2D;
 	
-	int tableCount=GameOptation.GameLevel[ZGameClass.GetLevel()].tableCount;
+	int tableCount=LevelOptation.GameLevel[ZGameClass.GetLevel()].tableCount;
 	Texture2D tableTex=Resources.Load("Table/taizi_"+(tableCount))as Texture2D;
 	floorMaterial.mainTexture=tableTex;
 	
@@ -317,7 +317,7 @@ public void FxStateButton(){
 	zSound.SetSourceState(SourceType.FXSound,fxState);
 }
 public void WinTagGamenEnd (int State){
-	sceneStart.playerControl.GameEnd(State);
+	GameEnd(State);
 	
 	if((TagWinGameEndEvent!=null)){
 		TagWinGameEndEvent(State);

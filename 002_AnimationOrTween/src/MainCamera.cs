@@ -30,7 +30,7 @@ void Awake(){
 }
 void  Start (){
 	unlockLevel=ZGameClass.GetLevelUnlock(ZGameClass.level);
-	gameLevel=GameOptation.GameLevel[ZGameClass.level];
+	gameLevel=LevelOptation.GameLevel[ZGameClass.level];
 	endTime=gameLevel.levelTime;
 	guiCamera.GameEndEvent+=GameEnd;
 	StartCoroutine("StartTime");

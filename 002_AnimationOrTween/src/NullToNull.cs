@@ -6,7 +6,7 @@ public class NullToNull : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Resources.UnloadUnusedAssets();
-		Application.LoadLevel("ToNull");
+		Application.LoadLevel(ZGameClass.GetToSceneName());
 	
 	}
 	

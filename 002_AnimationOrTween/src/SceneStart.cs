@@ -39,7 +39,7 @@ public class SceneStart : MonoBehaviour {
 		startPlayerEvent( PlayerCount) ;
     }
     void Start () {
-    	
+    	Main();
     }
     
     // Update is called once per frame

@@ -73,6 +73,8 @@ using System.Threading;
 		public void SendBroadcast (string Message)
 		{
 			byte[] buffer = Encoding.ASCII.GetBytes (Message);
+			if (socket == null) socket = new Socket (AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+			iepSend = new IPEndPoint (IPAddress.Parse (ip), port);
 			socket.SendTo (buffer, iepSend);	
 			print("Send:"+Message);
 		}

@@ -1,0 +1,6 @@
+public class UnlockLevelCondition
+{
+	public UnlockLevelCondition( int Level, int Player, int State )
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ShowValue
+{
+	public Value[] showValue;
+
+	[System.Serializable]
+	public class Value
+	{
+		public Vector3 Position;
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the NGUI-style UI library's position tween: moves transform.localPosition from `from` to `to`.
+using UnityEngine;
+
+public class TweenPosition : UITweener
+{
+	public Vector3 from;
+	public Vector3 to;
+
+	protected override void Sample(float f) { transform.localPosition = Vector3.Lerp(from, to, f); }
+}
