@@ -146,7 +146,7 @@ public static class Commands
 		{
 			UILabel label = go.GetComponent<UILabel>();
 			if (label != null && go.active && !string.IsNullOrEmpty(label.text))
-				Console.WriteLine("  " + go.name + ": " + label.text);
+				Console.WriteLine("  " + go.name + ": " + label.text.Replace("\n", " ").Trim());
 		}
 	}
 

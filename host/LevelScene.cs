@@ -13,19 +13,21 @@ public static class LevelScene
 		switch (LevelOptation.LevelTypes[level])
 		{
 			case LevelType.Defend:
+				// the waves come from DefendLevel (Game scene); the house must stand
 				Building("Home0", new Vector3(-8, 1.5f, 0), 1, 300).lost = true;
 				break;
-			case LevelType.Normal:
-				Enemies(new float[] { 16, 19 });
-				Building("Castle", new Vector3(30, 1.5f, 0), -1, 200);
-				WinTag(40);
-				break;
 			default:
-				Enemies(new float[] { 16, 19, 22 });
-				WinTag(40);
+				if (level != 0)
+					Enemies(new float[] { 16, 19, 22 });
+				if (System.Array.IndexOf(Siege, level) >= 0)
+					Building("Castle", new Vector3(30, 1.5f, 0), -1, 200);
+				WinTag(level == 0 ? 100 : 40);
 				break;
 		}
 	}
+
+	/// <summary>The levels whose texts tell of a siege: a building stands in the way.</summary>
+	static readonly int[] Siege = { 2, 7, 13, 16, 21, 22 };
 
 	/// <summary>The ground: solid for the units' controllers, with a trigger of the same tag for what falls on it (gold).</summary>
 	static void Floor()

@@ -8,7 +8,7 @@ public static class Prefabs
 	{
 		GameObject arrow = Arrow();
 
-		PositionMoveFlag flag = Unit<PositionMoveFlag>("Player_0", "Player", PlayerType.Player, 1, 100, ForwardPosition.Left);
+		PositionMoveFlag flag = Unit<PositionMoveFlag>("Player_0", "Player", PlayerType.Player, 1, 200, ForwardPosition.Left);
 		ColliderEnter around = Trigger("Around", flag.transform, new Vector3(6, 0, 0), new Vector3(16, 4, 2));
 		around.Name = "Collider_AttackAround";
 		around.SctiptToMethod = flag;

@@ -85,8 +85,8 @@ namespace UnityEngine
 
 		public static void Quit() { Engine.QuitRequested = true; Engine.Log("Application.Quit"); }
 
-		public static string dataPath { get { return Engine.DataPath; } }
-		public static string persistentDataPath { get { return Engine.PersistentDataPath; } }
+		public static string dataPath { get { return System.IO.Directory.CreateDirectory(Engine.DataPath).FullName; } }
+		public static string persistentDataPath { get { return System.IO.Directory.CreateDirectory(Engine.PersistentDataPath).FullName; } }
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static SystemLanguage systemLanguage { get { return Engine.SystemLanguage; } }
 	}

@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -8,6 +12,8 @@ using Xunit;
 /// <summary>Starts each test on a fresh engine, a fresh save folder and the game's statics as at launch.</summary>
 public static class Run
 {
+	static List<(FieldInfo field, object value)> launch;
+
 	public static void Fresh()
 	{
 		Engine.Reset();
@@ -15,7 +21,21 @@ public static class Run
 		Directory.CreateDirectory(folder);
 		Engine.PersistentDataPath = folder;
 		Engine.DataPath = folder;
-		typeof(ZGameClass).TypeInitializer.Invoke(null, null);
+		ZDK.Paid = false;
+		// The game's static fields as they were before the first test ran.
+		if (launch == null)
+			launch = typeof(ZGameClass).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)
+				.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, Copy(f.GetValue(null)))).ToList();
+		foreach (var (field, value) in launch)
+			field.SetValue(null, Copy(value));
 		HostScenes.Register();
+	}
+
+	static object Copy(object value)
+	{
+		if (value is Array array) return array.Clone();
+		if (value is IList list && value.GetType().IsGenericType) return Activator.CreateInstance(value.GetType(), list);
+		return value;
 	}
 }
