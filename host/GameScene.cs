@@ -187,6 +187,10 @@ public static class GameScene
 		showSay.showSayBgPerfabs = Prefabs.Mesh("SayBubbleBg");
 		showSay.showSayLabelPrefabs = Prefabs.Label("SayBubble", true);
 		showSay.intervalTime = 5;
+		// the chant as it is drummed (ShowPataText shows it from level 2 on)
+		ShowPataText pataText = Go("ShowPataText", ui).AddComponent<ShowPataText>();
+		pataText.playerControl = control;
+		pataText.showLabel = Label("PataText", pataText.transform);
 
 		// G..K
 		dieShow.showPrefab = Prefabs.Mesh("DieIcon");

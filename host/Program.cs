@@ -11,5 +11,7 @@ public static class Program
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 			Commands.Run(line);
+		// The player's process ends here, with any threads the scripts started (ZNetWork's receive loops).
+		Environment.Exit(0);
 	}
 }

@@ -38,11 +38,11 @@ public static class ZDK
 	}
 
 	// --- movie player: no video ---
-	// Mode "0" (the intro movies) ends at once on the "Movies" object; mode "1" (the help movie) shows nothing and
-	// must not end the intro's ShowMovies.
+	// Mode "0" (the intro movies) ends on the next frame, after the scene's Starts (a played movie ends later than the
+	// scene's start), on the "Movies" object; mode "1" (the help movie) shows nothing and must not end the intro's ShowMovies.
 	public static void MoviePlay(string name, string mode)
 	{
-		if (mode == "0") Engine.SendMessageTo("Movies", "MovieEnd", "");
+		if (mode == "0") Engine.nextFrame.Add(() => Engine.SendMessageTo("Movies", "MovieEnd", ""));
 	}
 
 	// --- share: posts nowhere and reports the post as sent to the "Share" object ---

@@ -93,6 +93,7 @@ public class PlayTeaching : MonoBehaviour {
 		if(playerControl != null){
 			playerControl.HitButtonEvent += new PlayerControl.HitButtonDelegate(HitButton);
 			playerControl.HitFastEvent += new PlayerControl.HitFastDelegate(HitFastEvent);
+			playerControl.HitTimeSlowEvent += new PlayerControl.HitTimeSlowDelegate(HitTimeSlow);
 		}		
 		if(ZGameClass.level == 0 || ZGameClass.level == 1){
 			
@@ -109,6 +110,7 @@ public class PlayTeaching : MonoBehaviour {
 		}
 		StartCoroutine("ShowPlayer");
 		guiCamera.NextLevelButtonEvent += new GUICamera.NextLevelButtonDelegate(NextLevelButtonEvent);
+		showMovie.MovieEndEvent += new ShowMovies.MovieEndDelegate(MovieEnd);
 	}
 	 
 	void MovieEnd(){

@@ -42,6 +42,9 @@ namespace UnityEngine
 			behaviours.RemoveAll(b => !b.IsAlive);
 
 			RunStarts();
+			Action[] later = nextFrame.ToArray();
+			nextFrame.Clear();
+			foreach (Action a in later) a();
 			if (deltaTime > 0f)
 			{
 				foreach (MonoBehaviour mb in behaviours.ToArray()) if (Running(mb)) Messages.Call(mb, "FixedUpdate");
@@ -56,7 +59,12 @@ namespace UnityEngine
 
 			var loads = pendingLoads.ToArray();
 			pendingLoads.Clear();
-			foreach (var l in loads) LoadScene(l.name, l.additive, l.op);
+			foreach (var l in loads)
+			{
+				// A non-additive async load shows one loading frame (progress 0.9) before it applies, as Unity's loading frames do.
+				if (l.op != null && !l.additive && l.op.progress < 0.9f) { l.op.progress = 0.9f; pendingLoads.Add(l); }
+				else LoadScene(l.name, l.additive, l.op);
+			}
 		}
 
 		public static void Run(float seconds)
@@ -68,7 +76,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject go in objects.ToArray()) { go.destroyed = true; foreach (Component c in go.comps) c.destroyed = true; }
-			objects.Clear(); behaviours.Clear(); coroutines.Clear(); pendingAwake.Clear(); pendingDestroys.Clear(); pendingLoads.Clear();
+			objects.Clear(); behaviours.Clear(); coroutines.Clear(); pendingAwake.Clear(); pendingDestroys.Clear(); pendingLoads.Clear(); nextFrame.Clear();
 			scenes.Clear();
 			building = false;
 			time = 0; unscaledTime = 0; deltaTime = 0; timeScale = 1f; fixedDeltaTime = 0.02f; frame = 0;
@@ -112,6 +120,8 @@ namespace UnityEngine
 		internal static List<Coroutine> coroutines = new List<Coroutine>();
 		internal static List<Component> pendingAwake = new List<Component>();
 		internal static List<Object> pendingDestroys = new List<Object>();
+		/// <summary>Run on the next frame after its Starts: native answers (ZDK) that come after the call that asked for them.</summary>
+		internal static List<Action> nextFrame = new List<Action>();
 		struct Load { public string name; public bool additive; public AsyncOperation op; }
 		static List<Load> pendingLoads = new List<Load>();
 		internal static List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
