@@ -245,6 +245,8 @@ public static class GameScene
 		endShow.bgCollider = Blocker("EndCollider", endShow.transform);
 		endShow.toGold = Go("ToGold", endShow.transform);
 		endShow.ShowGold = new GameObject[0];
+		LevelContent.EndScreen(gui, sceneStart, endShow);
+		LevelContent.Access(gui.floorMaterial);
 
 		// taps on the drum buttons (keys A and D do the same through PlayerControl)
 		ZInputTouch touch = Go("ZInputTouch").AddComponent<ZInputTouch>();
@@ -263,6 +265,8 @@ public static class GameScene
 			control.playTeaching = Teaching(control, gui, showSay, sceneStart, cameraMove, movies, ui);
 		if (LevelOptation.LevelTypes[level] == LevelType.Defend)
 			Defend(level, control, gui, sceneStart, cameraMove, coin);
+		if (LevelOptation.LevelTypes[level] == LevelType.LevelThree)
+			LevelContent.Chaser(sceneStart, cameraMove, ui);
 
 		// O: loads Level_N additively
 		Go("GameLoad").AddComponent<GameLoad>();

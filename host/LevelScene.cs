@@ -1,7 +1,8 @@
 using UnityEngine;
 
-/// <summary>Builds "Level_N", the level's content that GameLoad loads additively into the Game scene: the floor, gold,
-/// and per level type the enemies, the goal (WinTag) and buildings. Each object finds the Game scene by tag or type.</summary>
+/// <summary>Builds "Level_N", the level's content that GameLoad loads additively into the Game scene: the floor, gold, a
+/// notice board, and per level type the enemies, the goal (WinTag), buildings and the props of LevelContent. Each object
+/// finds the Game scene by tag or type.</summary>
 public static class LevelScene
 {
 	public static void Build(int level)
@@ -9,18 +10,35 @@ public static class LevelScene
 		Floor();
 		Coin(new Vector3(8, 0.5f, 0));
 		Coin(new Vector3(11, 0.5f, 0));
+		if (level > 1)
+			LevelContent.Board(3);
 
-		switch (LevelOptation.LevelTypes[level])
+		LevelType type = LevelOptation.LevelTypes[level];
+		switch (type)
 		{
 			case LevelType.Defend:
 				// the waves come from DefendLevel (Game scene); the house must stand
 				Building("Home0", new Vector3(-8, 1.5f, 0), 1, 300).lost = true;
 				break;
+			case LevelType.FlagBattle:
+				LevelContent.Boss(level);
+				WinTag(32);
+				break;
+			case LevelType.LevelThree:
+				Enemies(new float[] { 16, 19, 22 });
+				LevelContent.Chase(level);
+				WinTag(44);
+				break;
 			default:
-				if (level != 0)
+				bool hunt = type == LevelType.spendTime && LevelOptation.GameLevel[level].levelTime == 0;
+				if (level != 0 && !hunt)
 					Enemies(new float[] { 16, 19, 22 });
+				if (hunt)
+					LevelContent.Hunt(level);
+				BuildingProperty castle = null;
 				if (System.Array.IndexOf(Siege, level) >= 0)
-					Building("Castle", new Vector3(30, 1.5f, 0), -1, 200);
+					castle = Building("Castle", new Vector3(30, 1.5f, 0), -1, 200);
+				LevelContent.Siege(level, castle);
 				WinTag(level == 0 ? 100 : 40);
 				break;
 		}
@@ -67,7 +85,7 @@ public static class LevelScene
 		goal.AddComponent<WinTag>();
 	}
 
-	static BuildingProperty Building(string name, Vector3 position, int team, float hp)
+	internal static BuildingProperty Building(string name, Vector3 position, int team, float hp)
 	{
 		GameObject go = Go(name, position);
 		go.tag = "Building";

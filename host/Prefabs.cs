@@ -3,7 +3,10 @@ using UnityEngine;
 /// <summary>The prefabs the Game scene and its levels clone (units, enemies, gold, arrows, label templates), made as assets with Engine.MakePrefab.</summary>
 public static class Prefabs
 {
-	/// <summary>SceneStart.playerPrefabs: 0 flag bearer, 1 knife thrower, 2 archer, 3 shield.</summary>
+	/// <summary>SceneStart.playerPrefabs: 0 flag bearer, 1 knife thrower, 2 archer, 3 shield. Units face Left, which the
+	/// scripts move toward +x, where the enemy is; but the archer faces Right, since its script shoots along +x only for Right
+	/// (PositionMoveArche.ArcheAttack; it then steps back on an attack, as a bowman may). The knife thrower's melee closes in
+	/// only facing Left, so it keeps Left, and its fever knives fly along -x as PositionMoveKnife.CritAttackTime has it.</summary>
 	public static GameObject[] Players()
 	{
 		GameObject arrow = Arrow();
@@ -20,7 +23,7 @@ public static class Prefabs
 		knife.arrowCount = 1;
 		knife.arrowStartPoint = Go("ArrowStart", knife.transform, new Vector3(0.3f, 1.5f, 0));
 
-		PositionMoveArche archer = Unit<PositionMoveArche>("Player_2", "Player", PlayerType.Archer, 1, 120, ForwardPosition.Left);
+		PositionMoveArche archer = Unit<PositionMoveArche>("Player_2", "Player", PlayerType.Archer, 1, 120, ForwardPosition.Right);
 		archer.attackColldier = new ColliderEnter[] { Attack(archer, 0.8f) };
 		archer.arrowPrefab = arrow;
 		archer.arrowCount = 3;
@@ -33,6 +36,7 @@ public static class Prefabs
 		shield.playerProperty.shieldShow = shield.shieldShow.AddComponent<MeshRenderer>();
 		shield.playerProperty.showHarmaTime = 1;
 		shield.ferverSize = 1.2f;
+		shield.playerProperty.defense = 2;
 
 		GameObject[] players = new GameObject[] { flag.gameObject, knife.gameObject, archer.gameObject, shield.gameObject };
 		foreach (GameObject player in players)
@@ -40,12 +44,14 @@ public static class Prefabs
 		return players;
 	}
 
-	/// <summary>A foot soldier of the other side; index is its StateIndext (the DefendLevel prefab index).</summary>
+	/// <summary>A foot soldier of the other side, who drops a coin when he falls; index is its StateIndext (the DefendLevel
+	/// prefab index). Index 1 is armed: a shield (defence 2) and, in weapon state 1, +30 hp and +5 force.</summary>
 	public static GameObject Enemy(int index)
 	{
 		PositionMove move = Unit<PositionMove>("Enemy_" + index, "Npc", PlayerType.Men, -1, 50, ForwardPosition.Right);
 		move.playerProperty.power = 5;
 		move.playerProperty.StateIndext = index;
+		move.playerProperty.haveGold = Coin().gameObject;
 		move.moveSpeed = 1;
 		move.attackColldier = new ColliderEnter[] { Attack(move, -0.8f) };
 		ColliderEnter around = Trigger("Around", move.transform, Vector3.zero, new Vector3(6, 3, 2));
@@ -56,8 +62,25 @@ public static class Prefabs
 		control.playerProperty = move.playerProperty;
 		control.positionMove = move;
 		control.attackInterval = 2;
+		if (index == 1)
+		{
+			move.playerProperty.defense = 2;
+			control.npcState = 1;
+			control.showState = new GameObject[] { Go("Weapon0", move.transform, Vector3.zero), Go("Weapon1", move.transform, Vector3.zero) };
+			control.eauipentValue = new EauipentValue[] { new EauipentValue(0, 0, 0, 0), new EauipentValue(30, 5, 0, 0) };
+		}
 		Engine.MakePrefab(move.gameObject);
 		return move.gameObject;
+	}
+
+	/// <summary>A diamond: a Gold worth one diamond (money) and no gold.</summary>
+	public static Gold Diamond()
+	{
+		Gold diamond = Coin();
+		diamond.name = "Diamond";
+		diamond.gold = 0;
+		diamond.diamond = 1;
+		return diamond;
 	}
 
 	public static Gold Coin()
@@ -68,6 +91,7 @@ public static class Prefabs
 		Gold gold = root.AddComponent<Gold>();
 		gold.gold = 10;
 		gold.showType = global::Gold.ShowType.Up;
+		gold.startScale = new Vector3(1, 1, 1);
 		gold.particles = Go("Particles", root.transform, Vector3.zero).AddComponent<ParticleSystem>();
 		Engine.MakePrefab(root);
 		return gold;
@@ -107,7 +131,7 @@ public static class Prefabs
 		return root;
 	}
 
-	static T Unit<T>(string name, string tag, PlayerType type, int team, float hp, ForwardPosition forward) where T : PositionMove
+	internal static T Unit<T>(string name, string tag, PlayerType type, int team, float hp, ForwardPosition forward) where T : PositionMove
 	{
 		GameObject root = Go(name, null, Vector3.zero);
 		root.tag = tag;
@@ -142,7 +166,7 @@ public static class Prefabs
 	}
 
 	/// <summary>The "Attack" child: a trigger box that stays off until an attack turns it on.</summary>
-	static ColliderEnter Attack(PositionMove owner, float x)
+	internal static ColliderEnter Attack(PositionMove owner, float x)
 	{
 		ColliderEnter attack = Trigger("Attack", owner.transform, new Vector3(x, 1, 0), new Vector3(1.5f, 2, 1));
 		attack.Name = "Attack";
@@ -151,7 +175,7 @@ public static class Prefabs
 		return attack;
 	}
 
-	static ColliderEnter Trigger(string name, Transform parent, Vector3 position, Vector3 size)
+	internal static ColliderEnter Trigger(string name, Transform parent, Vector3 position, Vector3 size)
 	{
 		GameObject go = Go(name, parent, position);
 		BoxCollider box = go.AddComponent<BoxCollider>();
@@ -162,7 +186,7 @@ public static class Prefabs
 		return enter;
 	}
 
-	static GameObject Go(string name, Transform parent, Vector3 localPosition)
+	internal static GameObject Go(string name, Transform parent, Vector3 localPosition)
 	{
 		GameObject go = new GameObject(name);
 		if (parent != null)

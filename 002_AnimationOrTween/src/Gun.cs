@@ -73,7 +73,7 @@ public class Gun : MonoBehaviour {
                         showSay.SetEnemySayText(ShowText.GunShow1((int)ZGameClass.gameLanguage));
                         break;
                     case 2:
-                        showSay.SetEnemySayText(ShowText.GunShow1((int)ZGameClass.gameLanguage));
+                        showSay.SetEnemySayText(ShowText.GunShow2((int)ZGameClass.gameLanguage));
                         break;
                 }
                 isStart = true;

@@ -27,12 +27,13 @@ public static class LevelOptation
 		}
 	}
 
+	//siege Normal, boss FlagBattle, defend Defend, escape LevelThree, hunting and limit spendTime (limit: levelTime > 0)
 	public static LevelType[] LevelTypes = new LevelType[]
 	{
-		LevelType.Normal, LevelType.Normal, LevelType.Normal, LevelType.Defend, LevelType.Normal, LevelType.LevelThree,
-		LevelType.Normal, LevelType.Normal, LevelType.spendTime, LevelType.Normal, LevelType.Defend, LevelType.Normal,
-		LevelType.spendTime, LevelType.Normal, LevelType.Normal, LevelType.LevelThree, LevelType.Normal, LevelType.Normal,
-		LevelType.Defend, LevelType.Normal, LevelType.LevelThree, LevelType.Normal, LevelType.Normal, LevelType.Normal
+		LevelType.Normal, LevelType.Normal, LevelType.Normal, LevelType.Defend, LevelType.FlagBattle, LevelType.LevelThree,
+		LevelType.spendTime, LevelType.Normal, LevelType.spendTime, LevelType.FlagBattle, LevelType.Defend, LevelType.spendTime,
+		LevelType.spendTime, LevelType.Normal, LevelType.FlagBattle, LevelType.LevelThree, LevelType.Normal, LevelType.spendTime,
+		LevelType.Defend, LevelType.FlagBattle, LevelType.LevelThree, LevelType.Normal, LevelType.Normal, LevelType.FlagBattle
 	};
 
 	public static Level[] GameLevel = new Level[]

@@ -112,6 +112,10 @@ public void ReducePlayerNumber (){
 	for(int i=0;i<dieShow.reducePlayerNumber.Length-1;i++){
 		int haveNumber=ZGameClass.GetHavePlayerCount(i);
 		switch(ZGameClass.level){
+			case 0:	if((i+1)==1&&dieShow.reducePlayerNumber[(i+1)]>0){
+						dieShow.reducePlayerNumber[(i+1)]-=1;
+					}
+					break;
 			case 4:	if((i+1)==2&&dieShow.reducePlayerNumber[(i+1)]>0){
 						dieShow.reducePlayerNumber[(i+1)]-=1;
 					}

@@ -87,7 +87,7 @@ namespace UnityEngine
 
 	internal static class Serializer
 	{
-		// After AddComponent, as Unity's serializer leaves them: empty arrays/Lists, "" strings, new [Serializable] objects.
+		// After AddComponent, as Unity's serializer leaves them: empty arrays/Lists, "" strings, new [Serializable] objects (arrays of arrays are not serialized).
 		internal static void FillDefaults(object target, int depth)
 		{
 			if (depth > 7) return;
@@ -99,7 +99,7 @@ namespace UnityEngine
 					Type ft = f.FieldType;
 					object v = null;
 					if (ft == typeof(string)) v = "";
-					else if (ft.IsArray && ft.GetArrayRank() == 1) v = Array.CreateInstance(ft.GetElementType(), 0);
+					else if (ft.IsArray && ft.GetArrayRank() == 1 && !ft.GetElementType().IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
 					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
 					else if (IsPlainSerializable(ft) && ft.GetConstructor(Type.EmptyTypes) != null)
 					{

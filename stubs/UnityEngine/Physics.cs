@@ -73,13 +73,13 @@ namespace UnityEngine
 			return WorldBox(center, new Vector3(2f * radius, Math.Max(height, 2f * radius), 2f * radius), out min, out max);
 		}
 
-		// Moves axis by axis and stops at the first non-trigger box in the way; a disabled controller does not move, as in Unity.
+		// Moves axis by axis and stops at the first non-trigger box in the way; a disabled controller does not move (and keeps isGrounded), as in Unity.
 		public void Move(Vector3 motion)
 		{
 			const float eps = 1e-4f;
-			grounded = false;
 			Vector3 min, max;
 			if (!Live || !Box(out min, out max)) return;
+			grounded = false;
 			var own = new HashSet<GameObject>(Engine.Subtree(go), ReferenceEqualityComparer.Instance);
 			var others = new List<KeyValuePair<Collider, Vector3[]>>();
 			foreach (Collider c in Physics.LiveColliders())
