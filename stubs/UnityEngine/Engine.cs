@@ -81,6 +81,7 @@ namespace UnityEngine
 			building = false;
 			time = 0; unscaledTime = 0; deltaTime = 0; timeScale = 1f; fixedDeltaTime = 0.02f; frame = 0;
 			pendingKeys.Clear(); tapPending = false; tapEnding = false;
+			Random.Seed(0);
 			Input.Clear();
 			Physics.Clear();
 			Application.loadedLevel = -1; Application.loadedLevelName = "";

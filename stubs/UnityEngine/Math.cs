@@ -291,6 +291,9 @@ namespace UnityEngine
 	{
 		static System.Random rng = new System.Random();
 
+		// Engine.Reset starts the numbers from one seed, so a run from a reset repeats itself.
+		internal static void Seed(int seed) { rng = new System.Random(seed); }
+
 		// A float between min and max.
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
 
