@@ -219,6 +219,17 @@ public static class GameScene
 		gui.pada = Mark("Pada", ui, new Vector3(-0.8f, 0.3f, 0));
 		gui.pon = Mark("Pon", ui, new Vector3(0.8f, 0.3f, 0));
 
+		// the beat display, pulsed every half second by PlayerControl: the background's flash, the fever and drum marks, the
+		// fever count and the fever mark's colour
+		control.musicShow = MusicBg("MusicShow", ui);
+		control.ferverCountShow = Pulse(control.showFerverCount.gameObject);
+		control.pata = Pulse(Go("PataShow", ui, new Vector3(-0.8f, 0.3f, 0)));
+		control.pon = Pulse(Go("PonShow", ui, new Vector3(0.8f, 0.3f, 0)));
+		control.feverShow = Pulse(ferver);
+		control.ferverColor = ferver.AddComponent<ChangeColor>();
+		control.ferverColor.showMesh = control.ferverMeshRender;
+		control.ferverColor.showColor = new Color[] { Color.white, Color.gray };
+
 		// the end of a level
 		EndPrompt endPrompt = Go("EndPrompt", ui).AddComponent<EndPrompt>();
 		endPrompt.guiCamera = gui;
@@ -406,6 +417,16 @@ public static class GameScene
 		MusicShowBg bg = Go(name, parent).AddComponent<MusicShowBg>();
 		bg.meshRender = bg.gameObject.AddComponent<MeshRenderer>();
 		return bg;
+	}
+
+	/// <summary>A mark that swells to its second state on the beat and shrinks back to its first.</summary>
+	static ZChangeState Pulse(GameObject go)
+	{
+		ZChangeState pulse = go.AddComponent<ZChangeState>();
+		pulse.haveState = new ObjectState[] { State(Vector3.zero), State(Vector3.zero) };
+		pulse.haveState[1].scale = new Vector3(1.3f, 1.3f, 1.3f);
+		pulse.speed = 4;
+		return pulse;
 	}
 
 	static ShowState DrumState(string name, Transform parent)

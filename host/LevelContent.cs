@@ -224,13 +224,14 @@ public static class LevelContent
 	}
 
 	/// <summary>Escape levels: what chases the army (EnemyLevelControl's followObject), deadly to touch (DieCollider), and the
-	/// screen's warning that flashes faster as it nears (ShowSprite).</summary>
+	/// screen's warning that flashes faster as it nears (ShowSprite). It moves twice as fast as a marching army, so it starts
+	/// far enough behind that an army drumming on the beat reaches the goal first, while an idle one is caught.</summary>
 	public static void Chaser(SceneStart sceneStart, CameraMove cameraMove, Transform ui)
 	{
 		EnemyLevelControl chase = Go("EnemyLevelControl", null, Vector3.zero).AddComponent<EnemyLevelControl>();
 		chase.sceneStart = sceneStart;
 		chase.cameraMove = cameraMove;
-		chase.followObject = Trigger("Chaser", new Vector3(-60, 1, 0), new Vector3(2, 6, 20));
+		chase.followObject = Trigger("Chaser", new Vector3(-120, 1, 0), new Vector3(2, 6, 20));
 		DieCollider touch = chase.followObject.AddComponent<DieCollider>();
 		touch.team = -1;
 		touch.force = 1000;
@@ -289,7 +290,7 @@ public static class LevelContent
 		strike.AddComponent<MeshRenderer>();
 		BoxCollider box = strike.AddComponent<BoxCollider>();
 		box.isTrigger = true;
-		box.size = new Vector3(6, 10, 20);
+		box.size = new Vector3(3, 10, 20);
 		box.enabled = false;
 		storm.showObject = new GameObject[] { strike };
 	}

@@ -25,7 +25,8 @@ public static class LevelScene
 				WinTag(32);
 				break;
 			case LevelType.LevelThree:
-				Enemies(new float[] { 16, 19, 22 });
+				// two foot soldiers only: the army must fight through them and the storms before the chaser comes
+				Enemies(new float[] { 16, 19 });
 				LevelContent.Chase(level);
 				WinTag(44);
 				break;

@@ -327,17 +327,28 @@ public class CombatTests
 		Engine.Run(12);
 		Assert.Equal(3, ZGameClass.GameState);
 
-		// chase (5): the camera shows the chaser, which closes in while the warning flashes faster, and its touch kills
+		// chase (5): the camera shows the chaser, which closes in while the warning flashes faster, and its touch kills an
+		// idle army
 		start = Play("5 0", 2.5f);
 		EnemyLevelControl chase = Find<EnemyLevelControl>();
 		Assert.True(start.cameraMove.isShowBoss && start.cameraMove.bossShowObject == chase.followObject);
 		Engine.Run(17);
 		Assert.False(start.cameraMove.isShowBoss);
+		Engine.Run(30);
 		Assert.InRange(chase.followObject.transform.position.x, -30, -25);
 		Assert.True(chase.showSprite[0].frequency > 1);
-		Engine.Run(14);
+		Engine.Run(16);
 		Assert.Contains(start.havePlayerProperty, u => u.isDie);
 		Assert.Equal(4, ZGameClass.GameState);
+
+		// an army drumming on the beat, attacking what blocks its way and marching otherwise, reaches the goal first
+		start = Play("20 0 1 2");
+		while (ZGameClass.GameState == 1 && Time.time < 120)
+		{
+			float front = start.havePlayerProperty.Where(u => !u.isDie).Max(u => u.transform.position.x);
+			Command(All<EnemyControl>().Any(e => !e.playerProperty.isDie && e.transform.position.x < front + 5) ? "DDAD" : "AAAD");
+		}
+		Assert.Equal(3, ZGameClass.GameState);
 
 		// flag battle (4): the camera keeps 5 ahead of the flag bearer; elsewhere none, and no Defend floor
 		start = Play("4 0", 0.1f);

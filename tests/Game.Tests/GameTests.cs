@@ -50,6 +50,21 @@ public class GameTests
 		Assert.Equal("", gui.sceneShowText.text);
 		Assert.True(Playing("Bg0_loop"));
 
+		// on each half second the beat display pulses: the background's flash back to full, the marks to their second
+		// state, the fever mark's colour back to its first
+		PlayerControl control = start.playerControl;
+		float alpha = 0, scale = 0, tint = 0;
+		for (int i = 0; i < 25; i++)
+		{
+			Engine.Step();
+			alpha = System.Math.Max(alpha, control.musicShow.meshRender.material.color.a);
+			scale = System.Math.Max(scale, control.pata.transform.localScale.x);
+			tint = System.Math.Max(tint, control.ferverColor.showMesh.material.GetColor("_TintColor").r);
+		}
+		Assert.InRange(alpha, 0.95f, 1);
+		Assert.InRange(scale, 1.25f, 1.3f);
+		Assert.InRange(tint, 0.97f, 1);
+
 		// the tutorials' intro movie ends at once: the game runs and the training music plays
 		foreach (int level in new[] { 0, 1 })
 		{
