@@ -60,6 +60,7 @@ public class ZSound : MonoBehaviour
 		AudioSource FxSource = GetAudioSource( StateType );
 
 		FxSource.loop = IsLoop;
+		FxSource.volume = haveAudioSource.volume;
 		if ( IsLoop )
 		{
 			FxSource.volume = FxSource.volume * 0.5f;

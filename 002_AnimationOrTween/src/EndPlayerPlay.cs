@@ -27,7 +27,7 @@ public class EndPlayerPlay : MonoBehaviour
                 nowTime = ani.clip.length;
                 break;
             }
-            nextShowTime += nowTime;
+            nextShowTime = Time.time + nowTime;
         }
     }
 }

@@ -266,10 +266,10 @@ public void MenuButton (){
 public void StopButton (){
 	
 	ZSound.zSound.PlaySound("button",false,SourceType.FXSound);
-	ZSound.zSound.SetSoundState(0);
 	if(ZGameClass.GameState!=1){
 				return;
 	}
+	ZSound.zSound.SetSoundState(0);
 	
 	ZGameClass.SetGameState(2);
 	stopPlane_0.Play(true);

@@ -1,6 +1,6 @@
 /*
  * At start, puts the defend texture on the shared material when the current level's type is
- * Defend.
+ * Defend, and puts the material's own texture back when destroyed.
  */
 using UnityEngine;
 
@@ -10,17 +10,25 @@ public class LoadAccess : MonoBehaviour {
 
 	public Texture2D defendTexture;
 
+	Texture normalTexture;
+
 	// Use this for initialization
 	void Start () {
 
 
 		if(LevelOptation.LevelTypes[ZGameClass.level]==LevelType.Defend)
 		{
+			normalTexture=defendMaterial.mainTexture;
 			defendMaterial.mainTexture=defendTexture;
 		}
 	}
 	
 	// Update is called once per frame
 	void Update () {
+	}
+
+	void OnDestroy () {
+		if(defendMaterial.mainTexture==defendTexture)
+			defendMaterial.mainTexture=normalTexture;
 	}
 }

@@ -38,6 +38,7 @@ public class LogoShowText : MonoBehaviour {
         {
             allShow = show_EN;
         }
+        showIndext = -1;
         nextShowTime = Time.time + yildTime;
 	}
 	

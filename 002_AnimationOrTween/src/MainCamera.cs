@@ -95,6 +95,7 @@ void  CheckGameEnd (){
 	
 }
 public void GameEnd (int State){
+	StopCoroutine("StartBgPlay");
 	zsound.StopSound(LevelOptation.BgName[ZGameClass.level]+"loop");
 	if(State==3){
 		if(ZGameClass.levelFerverUnlock==1){

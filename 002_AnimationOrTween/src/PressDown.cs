@@ -20,7 +20,7 @@ public class PressDown : MonoBehaviour
 		CheckPressDown();
 		if (showA >= 0)
 		{
-			showA -= Time.fixedDeltaTime * 2f;
+			showA -= Time.deltaTime * 2f;
 			if (isChangeColor)
 			{
 			}

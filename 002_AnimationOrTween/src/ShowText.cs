@@ -852,13 +852,13 @@ public static class ShowText{
 		
 		,
 			{"This King Dragons was made of nine kinds " + '\n' + "of animals and it has all the strengths. " + '\n'+ 
-			" From the beginning of creation, " + '\n'+ "From the beginning of creation,  " + '\n' 
+			"From the beginning of creation,  " + '\n' 
 			+ "the world was surrounded by the endless ocean " + '\n' + "and this dragon was the original royal."
 		,
 			"龙是由九种动物合而为一 " + '\n' +"兼备各之所长 " + '\n' + "创世之初" + '\n' + "世界被无尽的海洋包裹 " + '\n' + "蛟龙则是最古老的王族"}
 		,
 			{"It was one of the four most ferocious species.  " + '\n' + "This beast has eyes but is blind; " + '\n' + "has ears but is deaf; " + '\n'
-			 + "has stomach but not the five vital organs. " + '\n' + "has stomach but not the five vital organs. " + '\n' + 
+			 + "has stomach but not the five vital organs. " + '\n' + 
 			 "It simply relies on other ferocious alliances."
 			
 		,
@@ -1098,9 +1098,9 @@ public static class ShowText{
 	
 		/// <summary>
 		/// Oath text as one string whose pieces are joined by spaces, with no line breaks. GetOath
-		/// returns this field when language 0 is requested.
+		/// returns this field when language 1 is requested.
 		/// </summary>
-		public static string Oath_En = "神之契约 " + 
+		public static string Oath_Ch = "神之契约 " + 
 		"吾立誓成为PATAPON的神明 " + "以重建部落为目标 " + 
 		"即使 " + "对节奏没有自信 " + "或是 在途中 " + "想要半途而废时 " +
 		 "亦会坚持到底 " + "吾保证遵守此契约 " + "化身PATAPON之神明 " + 
@@ -1108,10 +1108,10 @@ public static class ShowText{
 	
 	
 		/// <summary>
-		/// Second oath field, returned by GetOath for language 1. It is also a single string with
+		/// Second oath field, returned by GetOath for language 0. It is also a single string with
 		/// no line breaks.
 		/// </summary>
-		public static string Oath_Ch = "God of contract " + 
+		public static string Oath_En = "God of contract " + 
 		"I vowed to become PATAPON God " + "Goal to rebuild their homes " + 
 		"No self-confidence, " + "even the rhythm " + "Or the way you want to give up halfway " + 
 		"Will persist in the end " + "I ensure compliance with this contract " + 

@@ -56,7 +56,7 @@ public class SceneScriptTests
 			Assert.Equal(english ? 2f : 1f, scaled.transform.localScale.x);
 			Assert.Equal(new[] { english, !english }, perLanguage.Select(o => o.active));
 			Assert.Equal(english ? "NewGame" : "新游戏", element.text);
-			Assert.True((english ? logoEN : logoCN)[1].alpha > 0);
+			Assert.True((english ? logoEN : logoCN)[0].alpha > 0);
 			Assert.All(english ? logoCN : logoEN, sprite => Assert.Equal(0f, sprite.alpha));
 		}
 	}

@@ -121,6 +121,9 @@ public class ShopTests
 		Assert.True(sound.PlaySound("trainBGM", true, SourceType.Bg) > 0);
 		AudioSource music = sound.haveBgSource[0];
 		Assert.True(music.isPlaying);
+		sound.StopSound("trainBGM");
+		sound.PlaySound("trainBGM", true, SourceType.Bg);
+		Assert.Equal(0.5f, music.volume);
 
 		sound.SetSourceState(SourceType.Fx, 0);
 		Assert.Equal(0f, sound.PlaySound("button"));

@@ -121,6 +121,7 @@ public class TutorialTests
 		Engine.Run(5);
 		Commands.Run("send GUICamera NextLevelButton");
 		Assert.True(teach.oathObject.active && teach.collider.enabled);
+		Assert.StartsWith("God of contract", ShowText.GetOath(0));
 		Assert.Equal("Game", Application.loadedLevelName);
 		Commands.Run("send PlayTeaching HitOath");
 		Engine.Run(1.5f);
