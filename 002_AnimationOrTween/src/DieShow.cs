@@ -33,8 +33,8 @@ public class DieShow : MonoBehaviour {
 		newObject.GetComponent<MeshRenderer>().material.mainTexture = showTexture[State];
 		allObject.Add(newObject);
 		// The row shifts left by half its width; for example, with 3 icons and distance 2, the
-		// icons sit at -3, -1 and +1 from the point.
-		Vector3 startPosition = showPoint[0].transform.position - new Vector3(allObject.Count * 0.5f * distance, 0, 0);
+		// icons sit at -2, 0 and +2 from the point.
+		Vector3 startPosition = showPoint[0].transform.position - new Vector3((allObject.Count - 1) * 0.5f * distance, 0, 0);
 		for (int i = 0; i < allObject.Count; i++)
 		{
 			allObject[i].transform.position = startPosition + new Vector3(i * distance, 0, 0);

@@ -92,8 +92,9 @@ public class EndPrompt : MonoBehaviour
                     int change = State[i];
                     State[i] = State[j];
                     State[j] = change;
-                    returnValue[i] = j;
-                    returnValue[j] = i;
+                    change = returnValue[i];
+                    returnValue[i] = returnValue[j];
+                    returnValue[j] = change;
                 }
             }
         }

@@ -160,6 +160,7 @@ public class Gold : MonoBehaviour {
     }
     public void UpToShow(GameObject ToObject)
     {
+        toObject = ToObject;
         transform.localScale = startScale;
         moveSpeed.y = 10;
     }

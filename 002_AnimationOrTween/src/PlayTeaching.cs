@@ -800,8 +800,8 @@ public class PlayTeaching : MonoBehaviour {
 		if(ZGameClass.level == 0 || ZGameClass.level == 2){
 			if(showIndext == 7){
 				showTextIndext = 31;
-				StopCoroutine("TeachShow_0");
-				StartCoroutine("TeachShow_0");
+				StopCoroutine("TeachShow_1");
+				StartCoroutine("TeachShow_1");
 			}
 		}else if(ZGameClass.level == 1){
 			if(showIndext == 7){

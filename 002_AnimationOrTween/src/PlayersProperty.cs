@@ -169,7 +169,7 @@ public class PlayersProperty : MonoBehaviour {
 				// 雷恩没有死
 				continue;
 			}
-			hpAll += sceneStart.havePlayerProperty[i].hp;
+			hpAll += sceneStart.havePlayerProperty[i].hp > 0 ? sceneStart.havePlayerProperty[i].hp : 0;
 		}
 		
 		if(hpAll == 0 && hp > 0)
@@ -415,7 +415,7 @@ public class PlayersProperty : MonoBehaviour {
 	
 	public void SetShowBossUI()
 	{
-		if(playerType == PlayerType.Boss)
+		if(playerType == PlayerType.Boss || playerType == PlayerType.Boss2)
 		{
 			switch(playerType)
 			{

@@ -775,7 +775,9 @@ public class PositionMove : ZMonoBehaviour {
 
         playerState = PlayerState.Fly;
         isFly = true;
-        sceneStart.showSay.SetSayText(ShowText.GetPlayerFly((int)ZGameClass.gameLanguage));
+        if (sceneStart != null) {
+            sceneStart.showSay.SetSayText(ShowText.GetPlayerFly((int)ZGameClass.gameLanguage));
+        }
     }
 
     // 正面飛起來

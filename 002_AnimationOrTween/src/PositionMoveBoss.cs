@@ -394,6 +394,7 @@ public class PositionMoveBoss : PositionMove {
 	public void Die(){
 		
 		StopAllCoroutines();
+		isShowSay = false;
 		bossStartShow.mianCamera.ShowBoss(false);
 		string[] tempText = bossShowText.die[(int)ZGameClass.gameLanguage];
 		StartCoroutine(ShowTextTime(tempText,2,true));

@@ -55,7 +55,9 @@ public class SceneStart : MonoBehaviour {
             nowHp[nowIndext] += havePlayerProperty[index].hp;
         }
         for(int index = 0; index < nowMaxHp.Length; index++){
-            guiCamera.SetPlayerShowValue(index, nowHp[index] / nowMaxHp[index]);
+            if(nowMaxHp[index] > 0){
+                guiCamera.SetPlayerShowValue(index, nowHp[index] / nowMaxHp[index]);
+            }
         }
     }
 	public void StartPlayer(int[] StatePlyerCount){

@@ -91,6 +91,10 @@ public class CombatTests
 		Assert.Contains(start.showSay.enemySayLabel.text, ShowText.GunShow2_En.Concat(ShowText.GunShow2_Ch));
 		guns[0].buildingProperty.Harm(1000);
 		Assert.False(guns[0].gameObject.active);
+		// a foot soldier struck into flight before his Start has found the SceneStart
+		PositionMove fresh = ((GameObject)Object.Instantiate(Prefabs.Enemy(0))).GetComponent<PositionMove>();
+		fresh.RetreatFly(3);
+		Assert.True(fresh.isFly);
 
 		// 13: the trap strikes who stands on it and throws him up; the stone's grid settles with no three in a row
 		start = Play("13 0");
@@ -269,6 +273,8 @@ public class CombatTests
 		start = Play("7 0");
 		start.havePlayerProperty[1].Harm(1000);
 		Assert.Equal(4, ZGameClass.GameState);
+		Engine.Step();
+		Assert.True(start.havePlayerProperty[0].isDie);
 		Play("3 0");
 		Engine.Find("Home0").GetComponent<BuildingProperty>().Harm(1000);
 		Assert.Equal(4, ZGameClass.GameState);
@@ -302,6 +308,14 @@ public class CombatTests
 		prompt.gameObject.SendMessage("ButtonUpdate");
 		Engine.Run(0.1f);
 		Assert.Equal("Shop", Application.loadedLevelName);
+
+		// knives only, at the top level: no other type is offered
+		ZGameClass.SetPlayerLevel(0, 3);
+		Commands.Run("play 7 0 0");
+		Engine.Run(3.2f);
+		Commands.Run("key Alpha4");
+		Engine.Run(6);
+		Assert.Equal(-1, EndPrompt.toUpdatePlayer);
 	}
 
 	[Fact]
