@@ -14,6 +14,10 @@ public class ChangeMainCamera : MonoBehaviour
 	
 	void Awake ()
 	{
+		if (!camera)
+		{
+			camera = GetComponent<Camera>();
+		}
 		camera.depth = -100;
 		camera.enabled = false;
 		camera.enabled = false;

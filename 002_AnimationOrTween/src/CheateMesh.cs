@@ -31,9 +31,9 @@ public class CheateMesh : MonoBehaviour {
 		vertices = new Vector3[0];
 		uvs = new Vector2[0];
 		triangles = new int[0];
+		mesh.triangles = triangles;
 		mesh.vertices = vertices;
 		mesh.uv = uvs;
-		mesh.triangles = triangles;
 		meshFilter.mesh = mesh;
 	}
 	

@@ -46,7 +46,7 @@ public class EndShow : MonoBehaviour
     public void GetState()
     {
         showState[indext].position = showObject.transform.position;
-        showState[indext].rotaiton = ZGameClass.QuaternionToVector4(transform.rotation);
+        showState[indext].rotaiton = ZGameClass.QuaternionToVector4(showObject.transform.rotation);
         showState[indext].scale = showObject.transform.localScale;
     }
 
@@ -77,6 +77,7 @@ public class EndShow : MonoBehaviour
             float thisMagnitude = (showObject.transform.position - showState[showIndext + 1].position).magnitude;
             if (thisMagnitude < 0.1f && !isChange)
             {
+                isChange = true;
                 StartCoroutine("ToNextTime");
             }
 
@@ -100,6 +101,7 @@ public class EndShow : MonoBehaviour
                 }
                 if (addMaterialIndext >= 0.4f && !isChange)
                 {
+                    isChange = true;
                     StartCoroutine("ToNextTime");
                 }
                 float scaleMagnitude = (lostStateShow.showState[0].scale - lostStateShow.showState[1].scale).magnitude;

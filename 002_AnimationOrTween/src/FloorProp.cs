@@ -61,8 +61,15 @@ public class FloorProp : MonoBehaviour
         {
             if (isMove)
             {
-                Vector3 to = objectState[1].position - floorObject.transform.position;
-                floorObject.transform.position += to.normalized * speed * Time.deltaTime;
+                Vector3 to = objectState[1].position - (positionType == PositionType.Local ? floorObject.transform.localPosition : floorObject.transform.position);
+                if (positionType == PositionType.Local)
+                {
+                    floorObject.transform.localPosition += to.normalized * speed * Time.deltaTime;
+                }
+                else
+                {
+                    floorObject.transform.position += to.normalized * speed * Time.deltaTime;
+                }
                 if (to.magnitude < 0.1f)
                 {
                     switch (positionType)
@@ -85,8 +92,8 @@ public class FloorProp : MonoBehaviour
                 switch (positionType)
                 {
                     case PositionType.Public:
-                        Vector3 to = objectState[indext].position - transform.position;
-                        Vector4 ratation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(transform.rotation);
+                        Vector3 to = objectState[indext].position - floorObject.transform.position;
+                        Vector4 ratation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(floorObject.transform.rotation);
 
                         floorObject.transform.position += to.normalized * speed * Time.deltaTime;
                         floorObject.transform.rotation = ZGameClass.Vector4ToQuaternion(ZGameClass.QuaternionToVector4(floorObject.transform.rotation) + ratation * speed * Time.deltaTime);
@@ -98,7 +105,7 @@ public class FloorProp : MonoBehaviour
                         break;
                     case PositionType.Local:
                         to = objectState[indext].position - floorObject.transform.localPosition;
-                        ratation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(transform.localRotation);
+                        ratation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(floorObject.transform.localRotation);
 
                         floorObject.transform.localPosition += to.normalized * speed * Time.deltaTime;
                         if (isRotation)

@@ -11,7 +11,7 @@ public class ObjectStateShow : MonoBehaviour {
 	[ContextMenu("GetState")]
 	public void GetState(){
 		showState[indext].position=showObject.transform.position;
-		showState[indext].rotaiton=ZGameClass.QuaternionToVector4(transform.rotation);
+		showState[indext].rotaiton=ZGameClass.QuaternionToVector4(showObject.transform.rotation);
 		showState[indext].scale=showObject.transform.localScale;
 	}
 

@@ -61,7 +61,7 @@ public class RoundMesh : MonoBehaviour {
 	{
 		havePoint.Clear();
 
-		this.transform.rotation=new Quaternion(0,0,0,0);
+		this.transform.rotation=new Quaternion(0,0,0,1);
 		// One full turn split evenly in radians. For pointCount 6, each step is about 1.047, one
 		// sixth of 2π.
 		float divTd=(360 * Mathf.Deg2Rad)/pointCount;
@@ -69,7 +69,7 @@ public class RoundMesh : MonoBehaviour {
 		havePoint.Add(this.transform.position);
 
 		vertices=new Vector3[pointCount+1];
-		vertices[0]=this.transform.position;
+		vertices[0]=Vector3.zero;
 		triangles=new int[pointCount*3];
 		for(int i=0;i<pointCount;i++)
 		{
@@ -83,15 +83,11 @@ public class RoundMesh : MonoBehaviour {
 			vertices[i+1]=newStart;
 
 
-			// Triangle i-2 joins centre vertex 0 to vertices i-1 and i, so entries are written
-			// only from the third point on.
-			if(i>=2)
-			{
-				triangles[(i-2)*3]=0;
-				triangles[(i-2)*3+1]=i-1;
-				triangles[(i-2)*3+2]=i;
-
-			}
+			// Triangle i joins centre vertex 0 to vertices i+1 and i+2; the last one closes the
+			// fan back to vertex 1.
+			triangles[i*3]=0;
+			triangles[i*3+1]=i+1;
+			triangles[i*3+2]=i+1<pointCount?i+2:1;
 		}
 
 		mesh=new Mesh();

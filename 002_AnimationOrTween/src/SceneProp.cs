@@ -25,6 +25,9 @@ public class SceneProp : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		if(!collider){
+			collider = GetComponent<BoxCollider>();
+		}
 		startSize = collider.size;
 		startPosition = transform.position;
 	}
@@ -58,7 +61,7 @@ public class SceneProp : MonoBehaviour {
 			break;
 		case 1:
 			transform.position += new Vector3(0,Time.deltaTime,0);
-			if(nowDistance > 0.01f){
+			if(transform.position.y >= startPosition.y){
 				moveIndext = 0;
 			}
 			break;

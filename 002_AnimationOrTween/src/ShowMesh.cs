@@ -49,12 +49,12 @@ public class ShowMesh : MonoBehaviour {
 	{
 
 		vertices=new Vector3[4];
-		Vector3 right=this.transform.TransformDirection(Vector3.right).normalized;
-		Vector3 up=this.transform.TransformDirection(Vector3.up).normalized;
+		Vector3 right=Vector3.right;
+		Vector3 up=Vector3.up;
 
 
 
-		// Corners are offsets from the centre along the object's world right and up axes: 0
+		// Corners are offsets from the centre along the object's local right and up axes: 0
 		// top-left, 1 bottom-left, 2 top-right, 3 bottom-right. With size (2,1), vertex 0 is
 		// -right + up·0.5.
 		vertices[0]=-right*size.x*0.5f+up*size.y*0.5f;
@@ -115,7 +115,7 @@ public class ShowMesh : MonoBehaviour {
 				Gizmos.color=Color.green;
 				break;				
 			}
-			Gizmos.DrawWireSphere(this.transform.position+vertices[i],0.5f);
+			Gizmos.DrawWireSphere(this.transform.position+this.transform.rotation*vertices[i],0.5f);
 		}
 	}
 }

@@ -157,7 +157,10 @@ public class TryMesh : MonoBehaviour
 	[ContextMenu("UpdateMesh")]
 	void UpdateMesh()
 	{
-		mesh = new Mesh();
+		if (mesh==null)
+		{
+			mesh = new Mesh();
+		}
 		UpdateVertices();
 		mesh.vertices = vertices;
 		

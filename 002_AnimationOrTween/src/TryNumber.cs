@@ -11,13 +11,14 @@ public class TryNumber : MonoBehaviour
 		int Length = 0;
 		int haveN = Number;
 		
-		while (haveN>0)
+		do
 		{
 			print("HaveN_P:" + haveN);
 			haveN/=10;
 			print("HaveN_E:" + haveN);
 			Length++;
 		}
+		while (haveN!=0);
 		print("Length:" + Length);
 	}
 	

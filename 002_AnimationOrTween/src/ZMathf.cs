@@ -9,7 +9,7 @@ public static class ZMathf
 		
 		
 		float ToDistance = ToEnd - ToStart;
-		float ToD = Mathf.Abs(ToDistance * FormD);
+		float ToD = ToDistance * FormD;
 		
 		float Out = ToStart + ToD;
 		

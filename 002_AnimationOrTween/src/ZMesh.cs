@@ -73,7 +73,10 @@ public class ZMesh : MonoBehaviour {
 	}
 	[ContextMenu("UpdateMesh")]
 	void UpdateMesh(){
-		mesh = new Mesh ();//清空mesh 再重建设置
+		if (mesh == null) {
+			mesh = new Mesh ();
+		}
+		mesh.Clear ();//清空mesh 再重建设置
 		UpdateVertices ();
 
 		mesh.vertices = vertices;

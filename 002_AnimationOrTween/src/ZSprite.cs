@@ -205,7 +205,10 @@ public class ZSprite : MonoBehaviour {
     
     public void UpdateSprite()
     {
-        mesh = new Mesh();
+        if (!mesh)
+        {
+            mesh = new Mesh();
+        }
 
         print(uiAtlas + "  :  "+name+ "     ");
 

@@ -104,6 +104,18 @@ public class CombatTests
 			Engine.Step();
 		Assert.Equal(190, flag.playerProperty.hp);
 		Assert.True(flag.isFly && flag.moveVelocity.y > 0);
+		// the trap bobs back up to where it started; one whose collider is left unassigned takes its own box at Start
+		Transform trap = Engine.Find("Trap").transform;
+		float top = 0;
+		for (int i = 0; i < 10; i++, Engine.Step())
+			top = System.Math.Max(top, trap.position.y);
+		Assert.True(top > 0.99f);
+		BoxCollider bare = new GameObject("Bare").AddComponent<BoxCollider>();
+		bare.transform.position = new Vector3(-100, 50, 0);
+		bare.size = new Vector3(1, 2, 3);
+		SceneProp unassigned = bare.gameObject.AddComponent<SceneProp>();
+		Engine.Step();
+		Assert.Equal(bare.size, unassigned.startSize);
 		int[][] grid = Find<Eliminate>().lattice;
 		Assert.Equal(new[] { 6, 8 }, new[] { grid.Length, grid[0].Length });
 		for (int i = 0; i < 6; i++)
@@ -113,9 +125,32 @@ public class CombatTests
 		// 16: the pillar's fall lowers the gate (FloorProp, Die)
 		Play("16 0");
 		GameObject gate = Engine.Find("Gate");
-		Engine.Find("Pillar").GetComponent<PlayersProperty>().Harm(1000);
+		// and moves a child by its local position (Die, Local), and a state floor its other object to the next state (State)
+		PlayersProperty pillar = Engine.Find("Pillar").GetComponent<PlayersProperty>();
+		GameObject inner = new GameObject("Inner"), moved = new GameObject("Moved");
+		inner.transform.parent = gate.transform;
+		inner.transform.localPosition = Vector3.zero;
+		moved.transform.position = new Vector3(30, 0, 0);
+		FloorProp[] floors = { new GameObject("Sink").AddComponent<FloorProp>(), new GameObject("Lift").AddComponent<FloorProp>() };
+		floors[0].floorPropType = FloorPropType.Die;
+		floors[0].positionType = PositionType.Local;
+		floors[0].floorObject = inner;
+		floors[1].floorPropType = FloorPropType.State;
+		floors[1].floorObject = moved;
+		foreach (FloorProp floor in floors)
+		{
+			floor.playerProperty = pillar;
+			floor.speed = 4;
+			Vector3 from = floor.floorObject.transform.localPosition;
+			floor.objectState = new[] { new ObjectState(from, new Quaternion(0, 0, 0, 1), new Vector3(1, 1, 1)),
+				new ObjectState(from + new Vector3(0, 2, 0), new Quaternion(0, 0, 0, 1), new Vector3(1, 1, 1)) };
+		}
+		Engine.Step();
+		pillar.Harm(1000);
 		Engine.Run(3);
 		Assert.True(gate.transform.position.y < -5.9f);
+		Assert.Equal(new Vector3(0, 2, 0), inner.transform.localPosition);
+		Assert.Equal(new Vector3(30, 2, 0), moved.transform.position);
 
 		// 1: scouts stepping up to the army see it, speak and run off (BackNpc)
 		start = Play("1 0", 3.5f);
@@ -351,6 +386,7 @@ public class CombatTests
 		Engine.Run(30);
 		Assert.InRange(chase.followObject.transform.position.x, -30, -25);
 		Assert.True(chase.showSprite[0].frequency > 1);
+		Assert.Equal(4f, ZMathf.FloatToFloat(0, 10, 5, 0, 2));
 		Engine.Run(16);
 		Assert.Contains(start.havePlayerProperty, u => u.isDie);
 		Assert.Equal(4, ZGameClass.GameState);

@@ -67,7 +67,7 @@ public class SceneScriptTests
 		Run.Fresh();
 		Screen.autorotateToPortraitUpsideDown = false;
 		GameObject wide = null;
-		Camera fitted = null, changed = null, offCenter = null;
+		Camera fitted = null, changed = null, offCenter = null, unset = null;
 		ChangeMainCamera change = null;
 		Engine.RegisterScene("Scratch", () =>
 		{
@@ -82,6 +82,8 @@ public class SceneScriptTests
 			change = changed.gameObject.AddComponent<ChangeMainCamera>();
 			change.camera = changed;
 			change.isChange = true;
+			unset = Put<Camera>("Unset");
+			unset.gameObject.AddComponent<ChangeMainCamera>();
 			Put<ChangeScreen>("ChangeScreen");
 			offCenter = Put<Camera>("TryCamera");
 			offCenter.nearClipPlane = 0.3f;
@@ -91,6 +93,7 @@ public class SceneScriptTests
 		Engine.LoadSceneNow("Scratch");
 		Assert.Equal(-100f, changed.depth);
 		Assert.False(changed.enabled);
+		Assert.Equal(new object[] { -100f, false }, new object[] { unset.depth, unset.enabled });
 		Engine.Run(0.1f);
 		float k = 1136f / 960f;
 		Assert.Equal(1f / k, wide.transform.localScale.x, 4);

@@ -61,7 +61,7 @@ public class ToolsTests
 			floor.positionType = type;
 			foreach (MonoBehaviour tool in new MonoBehaviour[] { endShow, stateShow, floor })
 			{
-				Quaternion kept = tool == floor ? turned : new Quaternion(0, 0, 0, 1);
+				Quaternion kept = turned;
 				shown.transform.position = new Vector3(4, 5, 6);
 				shown.transform.localScale = new Vector3(3, 3, 3);
 				shown.transform.rotation = kept;
@@ -98,8 +98,14 @@ public class ToolsTests
 			Assert.Equal(new[] { 0, 1, 2, 2, 3, 0 }, mesh.triangles);
 			Assert.NotNull(quad.GetComponent<MeshRenderer>());
 		}
+		// In edit mode they rebuild each frame into the mesh they have, not a new one each time.
+		zMesh.isEditorMode = tryMesh.isEditorMode = true;
+		Mesh[] built = { zMesh.GetComponent<MeshFilter>().mesh, tryMesh.GetComponent<MeshFilter>().mesh };
+		Engine.Step();
+		Assert.Equal(built, new[] { zMesh.GetComponent<MeshFilter>().mesh, tryMesh.GetComponent<MeshFilter>().mesh });
 		ShowMesh showMesh = Put<ShowMesh>("ShowMesh");
 		showMesh.size = new Vector2(2, 1);
+		showMesh.transform.rotation = new Quaternion(0, 0, (float)Math.Sin(Math.PI / 12), (float)Math.Cos(Math.PI / 12));
 		Menu(showMesh, "StartState");
 		Menu(showMesh, "UpdateState");
 		Menu(showMesh, "UpdateMesh");
@@ -107,14 +113,18 @@ public class ToolsTests
 		Assert.Equal(new[] { new Vector3(-1, 0.5f, 0), new Vector3(-1, -0.5f, 0), new Vector3(1, 0.5f, 0), new Vector3(1, -0.5f, 0) }, shown.vertices);
 		Assert.Equal(new[] { 0, 3, 1, 0, 2, 3 }, shown.triangles);
 
-		// RoundMesh: a fan of pointCount points at range, the first one up, each next one turned a sixth further.
+		// RoundMesh: a fan of pointCount points at range round its centre, the first one up, each next one turned a sixth
+		// further, closed all round.
 		RoundMesh round = Put<RoundMesh>("RoundMesh");
+		round.transform.position = new Vector3(5, 0, 0);
 		round.range = 2;
 		round.pointCount = 6;
 		Menu(round, "Check");
 		Menu(round, "StartState");
 		Vector3[] fan = round.GetComponent<MeshFilter>().mesh.vertices;
 		Assert.Equal(7, fan.Length);
+		Assert.Equal(Vector3.zero, fan[0]);
+		Assert.Equal(new[] { 0, 1, 2, 0, 2, 3, 0, 3, 4, 0, 4, 5, 0, 5, 6, 0, 6, 1 }, round.GetComponent<MeshFilter>().mesh.triangles);
 		Near(new Vector3(0, 2, 0), fan[1]);
 		Near(new Vector3(-(float)Math.Sqrt(3), 1, 0), fan[2]);
 		Assert.Equal(7, round.havePoint.Count);
