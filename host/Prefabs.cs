@@ -67,7 +67,7 @@ public static class Prefabs
 			move.playerProperty.defense = 2;
 			control.npcState = 1;
 			control.showState = new GameObject[] { Go("Weapon0", move.transform, Vector3.zero), Go("Weapon1", move.transform, Vector3.zero) };
-			control.eauipentValue = new EauipentValue[] { new EauipentValue(0, 0, 0, 0), new EauipentValue(30, 5, 0, 0) };
+			control.eauipentValue = new EquipmentValue[] { new EquipmentValue(0, 0, 0, 0), new EquipmentValue(30, 5, 0, 0) };
 		}
 		Engine.MakePrefab(move.gameObject);
 		return move.gameObject;

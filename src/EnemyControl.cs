@@ -23,7 +23,7 @@ public class EnemyControl : ZMonoBehaviour{
 	//每个状态生成时附加的力量
 	public float AddForce;
 	
-	public EauipentValue[] eauipentValue;
+	public EquipmentValue[] eauipentValue;
 	
 	//是否能反攻
 	public bool backAttack;

@@ -7,7 +7,7 @@ public class Equipment : MonoBehaviour
     public int showCount;
     public MeshRenderer shwoMesh;
     public Texture2D[] showTextrue;
-    public EauipentValue[] eauipentValue;
+    public EquipmentValue[] eauipentValue;
 
 
     void Awake()

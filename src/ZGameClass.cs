@@ -224,36 +224,27 @@ public static class ZGameClass
 
 	public static int GetLevelUnlock( int State )
 	{
-		string ReturnString = string.Empty;
 		if( levelUnlock.Length == 0 )
 			levelUnlock = GetLevelUnlock();
 		if( levelUnlock.Length == 0 )
 			levelUnlock = "1000000000000000000000000000000000";
 
-		ReturnString = GetString( levelUnlock, State );
-
-		return int.Parse( ReturnString );
+		return int.Parse( GetString( levelUnlock, State ) );
 	}
 
 	public static string GetLevelUnlock()
 	{
-		string ReturnString = PlayerPrefs.GetString( "LevelUnlock" );
-
-		return ReturnString;
+		return PlayerPrefs.GetString( "LevelUnlock" );
 	}
 
-	public static int GetFristUnloce( int State )
+	public static int GetFirstUnlock( int State )
 	{
 		if( levelUnlock.Length == 0 )
 			levelUnlock = GetLevelUnlock();
 		if( levelUnlock.Length == 0 )
 			levelUnlock = "1000000000000000000000000000000000";
 
-		string ToState = State +string.Empty;
-
-		int Indext = levelUnlock.IndexOf( ToState );
-
-		return Indext;
+		return levelUnlock.IndexOf( State + string.Empty );
 	}
 
 	public static void SetLevelUnlock( string State )
@@ -265,15 +256,12 @@ public static class ZGameClass
 
 	public static int GetFerverUnlock( int Indext )
 	{
-		string ReturnString = string.Empty;
 		if( ferverUnlock.Length == 0 )
 			ferverUnlock = PlayerPrefs.GetString( "FerverUnlock" );
 		if( ferverUnlock.Length == 0 )
 			ferverUnlock = "00000000000000000000000000000000";
 
-		ReturnString = GetString( ferverUnlock, Indext );
-
-		return int.Parse( ReturnString );
+		return int.Parse( GetString( ferverUnlock, Indext ) );
 	}
 
 	public static void SetFerverUnlock( string FerverUnlock )
@@ -283,12 +271,12 @@ public static class ZGameClass
 		PlayerPrefs.SetString( "FerverUnlock", ferverUnlock );
 	}
 
-	public static void SetFerverUnlock( int Indext, int LeverFerverlock )
+	public static void SetFerverUnlock( int Indext, int LevelFerverUnlock )
 	{
 		if( ferverUnlock.Length == 0)
 			GetFerverUnlock( level );
 
-		ferverUnlock = ChangeString( Indext, ferverUnlock, ( LeverFerverlock + string.Empty ) );
+		ferverUnlock = ChangeString( Indext, ferverUnlock, ( LevelFerverUnlock + string.Empty ) );
 
 		SetFerverUnlock( ferverUnlock );
 
@@ -316,23 +304,16 @@ public static class ZGameClass
 
 	public static int GetPlayerLevelCount( int Level )
 	{
-		int Complete = GetLevelUnlock( Level );
-
-		return Complete;
+		return GetLevelUnlock( Level );
 
 	}
 
 	public static string ChangeString( int Indext, string State, string Value )
 	{
-		string ReturnValue = string.Empty;
-
-		int ValueLength = State.Length;
 		string Frist = State.Substring( 0, Indext );
 		string Last = State.Substring( Indext + 1, State.Length - Indext - 1 );
 
-		ReturnValue = Frist + Value + Last;
-
-		return ReturnValue;
+		return Frist + Value + Last;
 	}
 
 	public static string GetString( string State, int Indext )
@@ -342,14 +323,10 @@ public static class ZGameClass
 
 	public static string IntToTime( int State )
 	{
-		string ReturnString = string.Empty;
-
 		int Second = State % 60;
 		int Minute = ( State / 60 ) % 60;
 
-		ReturnString = Minute + ":" + Second;
-
-		return ReturnString;
+		return Minute + ":" + Second;
 	}
 
 	public  static int GetGold()
@@ -381,9 +358,7 @@ public static class ZGameClass
 	{
 		GetGold();
 
-		int ChangeGold = gold;
-
-		ChangeGold += State;
+		int ChangeGold = gold + State;
 
 		if( ChangeGold >= 0 )
 		{
@@ -425,9 +400,7 @@ public static class ZGameClass
 
 	public static int ChangeMoney( int PayMoney )
 	{
-		int PayState = GetMoney();
-
-		PayState-= PayMoney;
+		int PayState = GetMoney() - PayMoney;
 
 		if( PayState >= 0 )
 		{
@@ -658,16 +631,16 @@ public static class ZGameClass
 		PlayerPrefs.SetInt( "PlayerUnlock" + Indext, Value );
 	}
 
-	public static EauipentValue[] playerValue = new EauipentValue[1]
+	public static EquipmentValue[] playerValue = new EquipmentValue[1]
 	{
-		new EauipentValue( 0f, 0f, 0.0f, 0.0f )
+		new EquipmentValue( 0f, 0f, 0.0f, 0.0f )
 	};
 	//玩家屬性
 
-	public static EauipentValue[] enemyValue = new EauipentValue[4]
+	public static EquipmentValue[] enemyValue = new EquipmentValue[4]
 	{
-		new EauipentValue( 0f, 4f, 0.0f, 0.0f ), new EauipentValue( 20f, 0f, 0.0f, 0.0f ),
-		new EauipentValue(10f, 0.0f, 0.0f, 0.0f ), new EauipentValue( 0f, 2f, 0.0f, 0.0f )
+		new EquipmentValue( 0f, 4f, 0.0f, 0.0f ), new EquipmentValue( 20f, 0f, 0.0f, 0.0f ),
+		new EquipmentValue(10f, 0.0f, 0.0f, 0.0f ), new EquipmentValue( 0f, 2f, 0.0f, 0.0f )
 	};
 
 	public static string shareLevel = string.Empty;

@@ -25,8 +25,7 @@ public class ZLogo : MonoBehaviour
 
 		levelUnlock = ZGameClass.GetLevelUnlock();
 
-		bool isOnceBool = ZGameClass.GetIsOnce();
-		if (isOnceBool)
+		if (ZGameClass.GetIsOnce())
 		{
 			levelUnlock = "1";
 			ferverUnlock = "0";

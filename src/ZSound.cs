@@ -33,9 +33,9 @@ public class ZSound : MonoBehaviour
 	{
 		if( closeSound )
 		{
-			AudioListener LevelSound = GetComponent( "AudioListener" ) as AudioListener;
-			if( LevelSound )
-				LevelSound.enabled = false;
+			AudioListener Listener = GetComponent( "AudioListener" ) as AudioListener;
+			if( Listener )
+				Listener.enabled = false;
 			
 		}
 	}
@@ -107,7 +107,7 @@ public class ZSound : MonoBehaviour
 
 	public AudioSource GetAudioSource( SourceType StateType )
 	{
-		AudioSource FxSource = new AudioSource();
+		AudioSource FxSource = null;
 		
 		bool IsCreate = false;
 

@@ -12,21 +12,21 @@ public class ZState : MonoBehaviour
 	[ContextMenu( "AddState" )]
 	public void AddState()
 	{
-		ObjectState[] pise = new ObjectState[haveState.Length + 1];
+		ObjectState[] addedState = new ObjectState[haveState.Length + 1];
 
 		for( int i = 0; i < haveState.Length; i++ )
 		{
-			pise[i] = haveState[i];
+			addedState[i] = haveState[i];
 		}
 
-		print( pise.Length );
-		pise[haveState.Length] = new ObjectState( transform.position, transform.rotation, transform.localScale );
+		print( addedState.Length );
+		addedState[haveState.Length] = new ObjectState( transform.position, transform.rotation, transform.localScale );
 
-		haveState = new ObjectState[pise.Length];
+		haveState = new ObjectState[addedState.Length];
 
 		for( int i = 0; i < haveState.Length; i++ )
 		{
-			haveState[i] = pise[i];
+			haveState[i] = addedState[i];
 		}
 	}
 

@@ -85,9 +85,7 @@ public class ZTextureMove : MonoBehaviour
 	{
 		if( changeFormPosition )
 		{
-			float value = 0;
-
-			value = ( perviousPosition - transform.position ).x;
+			float value = ( perviousPosition - transform.position ).x;
 
 			perviousPosition = transform.position;
 
