@@ -198,7 +198,7 @@ public class ArrowMove : MonoBehaviour {
 	
 	IEnumerator WaitHitTime()
 	{
-			if (ZGameClass.GameState == 1)
+			if (ZGameClass.GameState == GameState.Playing)
 				ZSound.zSound.PlaySound(""+hitSoundName,false,SourceType.SoundEffert);
 			canMove = false;
 			yield return new WaitForSeconds(showTime);

@@ -67,7 +67,7 @@ public class EndShow : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (ZGameClass.GameState == 3)
+        if (ZGameClass.GameState == GameState.End)
         {
             if (isShow)
             {
@@ -128,7 +128,7 @@ public class EndShow : MonoBehaviour
     IEnumerator ToNextTime()
     {
         yield return null;
-        if (ZGameClass.GameState == 3)
+        if (ZGameClass.GameState == GameState.End)
         {
             switch (showIndext)
             {

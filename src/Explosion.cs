@@ -20,7 +20,7 @@ public class Explosion : MonoBehaviour
     public void ArticleShow()
     {
         colliderShow.Show(true);
-        if (ZGameClass.GameState == 1)
+        if (ZGameClass.GameState == GameState.Playing)
         {
             ZSound.zSound.PlaySound("bombexplode", false, SourceType.Play);
         }
