@@ -44,8 +44,8 @@ public class BackNpc : MonoBehaviour {
 
 	IEnumerator StartBack ()
 	{
-		PlayTeaching showPlayTeaching = (PlayTeaching)FindObjectOfType (typeof(PlayTeaching)) as PlayTeaching;
-		CameraMove cameraMove = (CameraMove)FindObjectOfType (typeof(CameraMove)) as CameraMove;
+		PlayTeaching showPlayTeaching = FindObjectOfType (typeof(PlayTeaching)) as PlayTeaching;
+		CameraMove cameraMove = FindObjectOfType (typeof(CameraMove)) as CameraMove;
 		if (showPlayTeaching)
 		{
 			StartCoroutine(showPlayTeaching.WiatTimeShow(4.5f));
