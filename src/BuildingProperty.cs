@@ -43,7 +43,7 @@ public class BuildingProperty : PlayersProperty {
 		
 		if(guiCamera==null)
 		{
-			guiCamera = GameObject.FindGameObjectWithTag("GUICamera").GetComponent<GUICamera>() as GUICamera;
+			guiCamera = GameObject.FindGameObjectWithTag("GUICamera").GetComponent<GUICamera>();
 		}
 		
 		if(isStartShow)
