@@ -64,7 +64,7 @@ public class EnemyControl : ZMonoBehaviour{
 	
 	void Update()
 	{
-		if(ZGameClass.GameState != 1)
+		if(ZGameClass.GameState != GameState.Playing)
 		{
 			return;
 		}
@@ -100,7 +100,7 @@ public class EnemyControl : ZMonoBehaviour{
 	
 	public virtual void CheckAttack()
 	{
-		if(Time.time>nextAttackTime&&positionMove.attackAroundEnermyCount>0||ZGameClass.GameState!=1)
+		if(Time.time>nextAttackTime&&positionMove.attackAroundEnermyCount>0||ZGameClass.GameState!=GameState.Playing)
 		{
 			nextAttackTime = Time.time + attackInterval;
 			
@@ -137,7 +137,7 @@ public class EnemyControl : ZMonoBehaviour{
 	//反击时的移动
 	void BackAttackMove()
 	{
-		GameObject PlayerObject = (GameObject)positionMove.sceneStart.havePlayrObject[0];
+		GameObject PlayerObject = positionMove.sceneStart.havePlayrObject[0];
 		if(PlayerObject!=null)
 		{
 			float Distance = Vector3.Distance(transform.position,PlayerObject.transform.position);
