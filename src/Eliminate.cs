@@ -87,9 +87,7 @@ public class Eliminate : MonoBehaviour
             {
                 if (State[i][j] == -1 || ChangeAll)
                 {
-                    int rangeNumber = Random.Range(0, randomNumber);
-
-                    State[i][j] = rangeNumber;
+                    State[i][j] = Random.Range(0, randomNumber);
                 }
             }
         }
@@ -177,7 +175,7 @@ public class Eliminate : MonoBehaviour
                 {
                     Vector2[] nowType = (Vector2[])EliminateType.eliminateType[k];
                     int interimValue = -1;
-                    bool allEound = true;
+                    bool allFound = true;
                     Vector2[] thisValue = new Vector2[nowType.Length];
                     for (int l = 0; l < nowType.Length; l++)
                     {
@@ -185,22 +183,22 @@ public class Eliminate : MonoBehaviour
                         int addj = j + (int)nowType[l].y;
                         if (addi >= State.Length || addj >= State[addi].Length)
                         {
-                            allEound = false;
+                            allFound = false;
                             break;
                         }
-                        int this_ = State[addi][addj];
+                        int nowValue = State[addi][addj];
                         if (l == 0)
                         {
-                            interimValue = this_;
+                            interimValue = nowValue;
                         }
-                        else if (interimValue != this_)
+                        else if (interimValue != nowValue)
                         {
-                            allEound = false;
+                            allFound = false;
                             break;
                         }
                         thisValue[l] = new Vector2(addi, addj);
                     }
-                    if (allEound)
+                    if (allFound)
                     {
                         returnList.Add(thisValue);
                     }
