@@ -150,14 +150,14 @@ public class CheateMesh : MonoBehaviour {
 		// while u grows with the index. For example, with 4 vertices the step is 0.5, giving u =
 		// 0, 0.25, 0.5 and 0.75.
 		uvs = new Vector2[vertices.Length];
-		float textVectoeLength = 1f / (uvs.Length * 0.5f);
+		float uvStep = 1f / (uvs.Length * 0.5f);
 		for (int i = 0; i < uvs.Length; i++) {
 			int ind = i % 2;
 			if (ind == 0)
 			{
-				uvs[i] = new Vector2(i * textVectoeLength * 0.5f, 0);
+				uvs[i] = new Vector2(i * uvStep * 0.5f, 0);
 			}else{
-				uvs[i] = new Vector2(i * textVectoeLength * 0.5f, 1);
+				uvs[i] = new Vector2(i * uvStep * 0.5f, 1);
 			}
 		}
 		
