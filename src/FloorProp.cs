@@ -93,10 +93,10 @@ public class FloorProp : MonoBehaviour
                 {
                     case PositionType.Public:
                         Vector3 to = objectState[indext].position - floorObject.transform.position;
-                        Vector4 ratation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(floorObject.transform.rotation);
+                        Vector4 rotation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(floorObject.transform.rotation);
 
                         floorObject.transform.position += to.normalized * speed * Time.deltaTime;
-                        floorObject.transform.rotation = ZGameClass.Vector4ToQuaternion(ZGameClass.QuaternionToVector4(floorObject.transform.rotation) + ratation * speed * Time.deltaTime);
+                        floorObject.transform.rotation = ZGameClass.Vector4ToQuaternion(ZGameClass.QuaternionToVector4(floorObject.transform.rotation) + rotation * speed * Time.deltaTime);
                         if (to.magnitude < 0.1f)
                         {
                             floorObject.transform.position = objectState[indext].position;
@@ -105,7 +105,7 @@ public class FloorProp : MonoBehaviour
                         break;
                     case PositionType.Local:
                         to = objectState[indext].position - floorObject.transform.localPosition;
-                        ratation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(floorObject.transform.localRotation);
+                        rotation = objectState[indext].rotaiton - ZGameClass.QuaternionToVector4(floorObject.transform.localRotation);
 
                         floorObject.transform.localPosition += to.normalized * speed * Time.deltaTime;
                         if (isRotation)
@@ -114,7 +114,7 @@ public class FloorProp : MonoBehaviour
                         }
                         else
                         {
-                            floorObject.transform.localRotation = ZGameClass.Vector4ToQuaternion(ZGameClass.QuaternionToVector4(floorObject.transform.localRotation) + ratation * speed * 0.5f * Time.deltaTime);
+                            floorObject.transform.localRotation = ZGameClass.Vector4ToQuaternion(ZGameClass.QuaternionToVector4(floorObject.transform.localRotation) + rotation * speed * 0.5f * Time.deltaTime);
                         }
                         if (to.magnitude < 0.1f)
                         {
