@@ -108,24 +108,24 @@ public class EnemyLevelControl : MonoBehaviour
             SetVector(new Vector3(0, 0, 0));
         }
         Move();
-        CheckDitance(toDistance);
+        CheckDistance(toDistance);
     }
 
     private void FollowMove()
     {
         if (levelType != LevelType.LevelThree)
             return;
-        if (ZGameClass.GameState != 1)
+        if (ZGameClass.GameState != GameState.Playing)
             return;
         toDistance = 0;
         toDistance = Vector3.Distance(followObject.transform.position, playerObject.transform.position);
         Vector3 interim = followObject.transform.position;
         interim.x += (playerObject.transform.position - followObject.transform.position).normalized.x * Time.deltaTime * 2;
         followObject.transform.position = interim;
-        CheckDitance(toDistance);
+        CheckDistance(toDistance);
     }
 
-    private void CheckDitance(float Distance)
+    private void CheckDistance(float Distance)
     {
         if (Distance > 30)
         {
