@@ -59,20 +59,20 @@ public class Controller : MonoBehaviour {
     }
     public void SetVelocity(Vector3 StateVelocity, VelocityType StateType)
     {
-        Vector3 check = moveVelocity;
+        Vector3 newVelocity = moveVelocity;
         if (StateType == VelocityType.X || StateType == VelocityType.All)
         {
-            check.x = StateVelocity.x;
+            newVelocity.x = StateVelocity.x;
         }
         if (StateType == VelocityType.Y || StateType == VelocityType.All)
         {
-            check.y = StateVelocity.y;
+            newVelocity.y = StateVelocity.y;
         }
         if (StateType == VelocityType.Z || StateType == VelocityType.All)
         {
-            check.z = StateVelocity.z;
+            newVelocity.z = StateVelocity.z;
         }
 
-        moveVelocity = check;
+        moveVelocity = newVelocity;
     }
 }
