@@ -50,14 +50,14 @@ public class CreateObject : MonoBehaviour {
 				{
 					ZGameClass.Play(playerProperty.ani, false, "Create" + (playerProperty.harmIndext + 1));
 					nextCreateTime = Time.time + intervalTime;
-					GameObject object1 = Instantiate(objectPrefabs[haveIndext[createIndext]]) as GameObject;
-					PositionMove showCreate = object1.GetComponent<PositionMove>();
+					GameObject nowObject = Instantiate(objectPrefabs[haveIndext[createIndext]]) as GameObject;
+					PositionMove showCreate = nowObject.GetComponent<PositionMove>();
 					if (showCreate)
 					{
 						showCreate.SetVelocity(VelocityType.Upper, new Vector3(0, 9, 0), "CreateObject");
 					}
-					object1.transform.position = objectStart.transform.position;
-					object1.AddComponent<ChangeScale>().StartShow();
+					nowObject.transform.position = objectStart.transform.position;
+					nowObject.AddComponent<ChangeScale>().StartShow();
 					if (createIndext < haveIndext.Length - 1)
 					{
 						createIndext ++;
