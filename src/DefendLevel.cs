@@ -58,7 +58,7 @@ public class DefendLevel : MonoBehaviour
 	public List<PositionMove> enemyPosition = new List<PositionMove>();
 	void CheckDefend ()
 	{
-		if (levelType == LevelType.Defend && ZGameClass.GameState == 1)
+		if (levelType == LevelType.Defend && ZGameClass.GameState == GameState.Playing)
 		{
 			// StartDefend returns the wave's nextTime, so each wave sets the delay before the next
 			// one. nextCheckTime keeps CheckEnd from firing for two seconds after a wave starts.
@@ -138,8 +138,8 @@ public class DefendLevel : MonoBehaviour
 				}
 			}
 		}
-		GameObject thisEnemyObjectPrefabs = Instantiate(enemyObjectPrefabs[Indext]) as GameObject;
-		PositionMove showMove = thisEnemyObjectPrefabs.GetComponent<PositionMove>();
+		GameObject thisEnemyObject = Instantiate(enemyObjectPrefabs[Indext]) as GameObject;
+		PositionMove showMove = thisEnemyObject.GetComponent<PositionMove>();
 		enemyPosition.Add(showMove);
 		return showMove;
 	}
