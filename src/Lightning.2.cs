@@ -61,10 +61,9 @@ public class Lightning : MonoBehaviour
 		while (Time.time < endTime) {
 			for(int i=0;i<lightningCount;i++)
 			{
-				float newF=0.01f;
 				// Each panel waits 0.01 seconds before it moves. With lightningCount 3, one round
 				// takes about 0.04 seconds, counting the pause after the sound.
-				yield return new WaitForSeconds(newF);
+				yield return new WaitForSeconds(0.01f);
 				float randomP=Random.Range(-range,range);
 				lightnings[i].Show(this.transform.position+new Vector3(randomP,0,0));
 			}

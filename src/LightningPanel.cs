@@ -30,8 +30,7 @@ public class LightningPanel : MonoBehaviour {
 			else
 			{
 				meshRender.material.SetFloat("_Value",1);
-				float newAlpha=Mathf.Abs(Mathf.Sin(showValue*10));
-				newAlpha=1;
+				float newAlpha=1;
 				meshRender.material.SetColor("_StartColor",new Color(0,0,0,newAlpha));
 			}
 		}

@@ -70,8 +70,7 @@ public class OathShow : MonoBehaviour {
 	}
 
 	public Color ShowColor(Color[] StateColor,float StateIndext){
-		Color  showColor=new Color();
-		showColor=StateColor[1]* (1-StateIndext)+StateColor[0]*StateIndext;
+		Color  showColor=StateColor[1]* (1-StateIndext)+StateColor[0]*StateIndext;
 		return showColor;
 	}
 
