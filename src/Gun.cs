@@ -106,10 +106,10 @@ public class Gun : MonoBehaviour {
     /// <summary>
     /// 设置攻击时间
     /// </summary>
-    /// <param name="FrequencyColick">攻击频率</param>
-    public void SetAttackFrequency(float FrequencyColick)
+    /// <param name="AttackFrequency">攻击频率</param>
+    public void SetAttackFrequency(float AttackFrequency)
     {
-        attackFrequency = FrequencyColick;
+        attackFrequency = AttackFrequency;
     }
     /// <summary>
     /// 设置攻击此数
@@ -141,7 +141,7 @@ public class Gun : MonoBehaviour {
         {
             showParticle.Play();
         }
-        if(ZGameClass.GameState == 1)
+        if(ZGameClass.GameState == GameState.Playing)
         {
             ZSound.zSound.PlaySound("GunFire", false, SourceType.Free);
         }
@@ -151,8 +151,8 @@ public class Gun : MonoBehaviour {
         //随机速度
         float velocity = UnityEngine.Random.Range(6, 10) * 1.6f;
         //方向
-        Vector3 vector3 = (bulletStartPosition.transform.position - transform.position).normalized * velocity;
-        bullet.SetVelocity(vector3);
+        Vector3 bulletVelocity = (bulletStartPosition.transform.position - transform.position).normalized * velocity;
+        bullet.SetVelocity(bulletVelocity);
         bullet.SetShow(true);
         ani.Play("Attack");
     }
