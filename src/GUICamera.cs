@@ -169,7 +169,7 @@ void Update (){
 	gameState.text=""+ZGameClass.levelFerverUnlock;
 	
 	if(showA>0){
-		showA+=-Time.deltaTime;
+		showA-=Time.deltaTime;
 		Color color=showMessageLabel.color;
 		color.a=showA;
 		showMessageLabel.color=color;
@@ -266,7 +266,7 @@ public void MenuButton (){
 public void StopButton (){
 	
 	ZSound.zSound.PlaySound("button",false,SourceType.FXSound);
-	if(ZGameClass.GameState!=1){
+	if(ZGameClass.GameState!=GameState.Playing){
 				return;
 	}
 	ZSound.zSound.SetSoundState(0);
@@ -319,16 +319,16 @@ public void FxStateButton(){
 public void WinTagGamenEnd (int State){
 	GameEnd(State);
 	
-	if((TagWinGameEndEvent!=null)){
+	if(TagWinGameEndEvent!=null){
 		TagWinGameEndEvent(State);
 	}
 }
 public void GameEnd (int State){
 	
-	if(ZGameClass.GameState!=1){
+	if(ZGameClass.GameState!=GameState.Playing){
 		return;
 	}
-	if((GameEndEvent!=null)){
+	if(GameEndEvent!=null){
 		GameEndEvent(State);
 	}
 	ZGameClass.SetGameState(State);
@@ -362,7 +362,7 @@ IEnumerator LastShow (){
 	}
 	float reduceIndext=1;
 	while(reduceIndext>0){
-		reduceIndext+=-Time.deltaTime;
+		reduceIndext-=Time.deltaTime;
 		endWrite.material.SetColor("_Color",new Color(1,1,1,reduceIndext));
 		yield return null;
 	}
@@ -465,13 +465,13 @@ public void SetPlayerShowValue(int Indext,float StateValue){
 	}
 }
 public void PlayerDieShow (int State){
-	int wincount=dieShow.AddShowIndext(State);
+	int dieCount=dieShow.AddShowIndext(State);
 	if(ZGameClass.level==4||ZGameClass.level==14){
-		if(wincount==sceneStart.havePlayrObject.Length-2){
+		if(dieCount==sceneStart.havePlayrObject.Length-2){
 			print("GameOver");
 			GameEnd(4);
 		}
-	}else if(wincount==sceneStart.havePlayrObject.Length-1){
+	}else if(dieCount==sceneStart.havePlayrObject.Length-1){
 			print("GameOver");
 			GameEnd(4);
 	}
@@ -537,7 +537,7 @@ public void AddGold(){
 }
 
 public void AddMoney(){
-	ZGameClass.ChangeMoney((-10));
+	ZGameClass.ChangeMoney(-10);
 }
 public void UpdateShowShare(){
 	int HaveShare=PlayerPrefs.GetInt("HaveShare");
