@@ -20,7 +20,7 @@ public PlayerControl playerControl;
 public static bool isFerverAddGold=false;
 public bool canDown=false;
 void Awake(){
-	showMovies.MovieEndEvent+=MoveEnd;
+	showMovies.MovieEndEvent+=MovieEnd;
 	
 	if(ZGameClass.level==6||ZGameClass.level==11||ZGameClass.level==17){
 		canAddGold=ZGameClass.GetHaveDateLevel(ZGameClass.level);
@@ -37,10 +37,10 @@ void  Start (){
 	StartCoroutine("StartDownTime");
 	
 	if(ZGameClass.level!=0&&ZGameClass.level!=1){
-		MoveEnd();
+		MovieEnd();
 	}
 }
-void MoveEnd(){
+void MovieEnd(){
 	if(ZGameClass.level!=0&&ZGameClass.level!=1){
 		StartCoroutine("StartBgPlay");
 	}else{
@@ -65,7 +65,7 @@ IEnumerator StartTime (){
 }
 void Update (){
 	
-	if(ZGameClass.GameState==1){
+	if(ZGameClass.GameState==GameState.Playing){
 		gameTime+=Time.deltaTime;
 	}
 	if(!guiCamera){
@@ -78,7 +78,7 @@ void Update (){
 }
 void  CheckGameEnd (){
 	
-	if(gameLevel==null||ZGameClass.GameState!=1){
+	if(gameLevel==null||ZGameClass.GameState!=GameState.Playing){
 		return;
 	}
 	if(gameLevel.levelTime!=0){
