@@ -143,7 +143,7 @@ public class PlayTeaching : MonoBehaviour {
 		
 		UpdateText();
 		
-		if(Time.time > nextPlayerTime && ZGameClass.GameState == (int)GameState.Start){
+		if(Time.time > nextPlayerTime && ZGameClass.GameState == GameState.Start){
 			if(playerIndext != -1){
 				nextPlayerTime = Time.time + 6;
 				switch(playerIndext){
@@ -307,7 +307,7 @@ public class PlayTeaching : MonoBehaviour {
 	}
 	
 	public IEnumerator TeachShow_0(){
-		if(ZGameClass.GameState == (int)GameState.End){
+		if(ZGameClass.GameState == GameState.End){
 			StopCoroutine("TeachShow_0");
 		}
 		yield return null;	
@@ -408,7 +408,7 @@ public class PlayTeaching : MonoBehaviour {
 	}
 	
 	public IEnumerator TeachShow_1(){
-		if(ZGameClass.GameState == (int)GameState.End){
+		if(ZGameClass.GameState == GameState.End){
 			StopCoroutine("TeachShow_1");
 		}
 		yield return null;
