@@ -1835,7 +1835,7 @@ public static class ShowText{
 			string ReturnText=string.Empty;
 			switch(State){
 			case 0:
-				if(GameState==3){
+				if(GameState==(int)GameStateType.Win){
 					ReturnText="You Win";
 				}else{
 					ReturnText="You Lose";
@@ -1843,7 +1843,7 @@ public static class ShowText{
 	
 				break;
 			case 1:
-				if(GameState==3){
+				if(GameState==(int)GameStateType.Win){
 					ReturnText="成功过关";
 				}else{
 					ReturnText="闯关失败";
@@ -1864,12 +1864,12 @@ public static class ShowText{
 		/// the Loding tables, GetNotMoveText and GetHelpText.
 		/// </summary>
 		public static string GetRandomText(int State, string[,] StateString){
-			int Index=StateString.Length;
+			int Count=StateString.Length;
 			System.Random RandomText = new System.Random();
-			// Worked example: LodingSceneTitle is 34 by 2, so Length is 68, Index/2 is 34, and
+			// Worked example: LodingSceneTitle is 34 by 2, so Length is 68, Count/2 is 34, and
 			// Next(0, 34) gives rows 0 to 33. State then selects column 0 or 1; any other State
 			// throws.
-			int RandomIndext = RandomText.Next(0,Index/2);
+			int RandomIndext = RandomText.Next(0,Count/2);
 			return StateString[RandomIndext, State];
 		}
 	
