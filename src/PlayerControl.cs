@@ -454,8 +454,8 @@ public class PlayerControl : MonoBehaviour
                 {
                     StartCoroutine(WaitTimeToMove(1, AnimationType.MoveAttack));
                 }
-                GameObject temp = sceneStart.havePlayrObject[0].GetComponent<PositionMove>().enermyObject;
-                if (temp)
+                GameObject enermyObject = sceneStart.havePlayrObject[0].GetComponent<PositionMove>().enermyObject;
+                if (enermyObject)
                 {
                     sceneStart.showSay.SetSayText(ShowText.GetPlayerAttackText((int)ZGameClass.gameLanguage));
                 }
@@ -486,7 +486,7 @@ public class PlayerControl : MonoBehaviour
     /// </summary>
     public bool playBgHit = true;
 
-    IEnumerator WaitTimeToMove(int IsHaveHitDrumType, AnimationType StateAnimationType)
+    IEnumerator WaitTimeToMove(int StateHitDrumsType, AnimationType StateAnimationType)
     {
         nextPlayerBg_HitTime = Time.time + 2f;
         nextPlayer_HitTime = Time.time + 3f;
@@ -503,7 +503,7 @@ public class PlayerControl : MonoBehaviour
         {
             SetPositionMove(StateAnimationType);//動畫
         }
-        if (IsHaveHitDrumType == -1)
+        if (StateHitDrumsType == -1)
         {
             boxCollider.enabled = true;
         }
@@ -566,11 +566,11 @@ public class PlayerControl : MonoBehaviour
 
             if (batterCount > 2)
             {
-                int returnInt = UnityEngine.Random.Range(3, 16);
-                zSound.PlaySound("Crums_" + UnityEngine.Mathf.Abs(returnInt), false, SourceType.InBattle);          
+                int randomInt = UnityEngine.Random.Range(3, 16);
+                zSound.PlaySound("Crums_" + UnityEngine.Mathf.Abs(randomInt), false, SourceType.InBattle);          
             }
             else
-            zSound.PlaySound("Crums_" + IsHaveHitDrumType + "_" + Mathf.Abs(ferverCount), false, SourceType.InBattle);            
+            zSound.PlaySound("Crums_" + StateHitDrumsType + "_" + Mathf.Abs(ferverCount), false, SourceType.InBattle);            
         }
     }
     IEnumerator WaitTimeFever(string StateName)
@@ -738,8 +738,8 @@ public class PlayerControl : MonoBehaviour
             if (State == AnimationType.MoveAdvance && positionMove[0].enermyObject != null)
             {
                 Vector3 enermyPosition = positionMove[0].enermyObject.transform.position;
-                float enermyDistanceTime = Vector3.Distance(enermyPosition, positionMove[0].transform.position);
-                if (enermyDistanceTime > 7f)
+                float enermyDistance = Vector3.Distance(enermyPosition, positionMove[0].transform.position);
+                if (enermyDistance > 7f)
                 {
                     positionMove[i].SetPositionMove(State);
                 }
@@ -1067,7 +1067,7 @@ public class PlayerControl : MonoBehaviour
     /// <param name="State"></param>
     public void GameEnd(int State)
     {
-        if (State == 3)
+        if (State == (int)GameStateType.Win)
         {
             StartCoroutine("GameEndPlayerMove");
         }
