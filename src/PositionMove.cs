@@ -324,18 +324,18 @@ public class PositionMove : ZMonoBehaviour {
         }
 
 
-        Vector3 tempTarget = new Vector3();
+        Vector3 tempVelocity = new Vector3();
         Vector3 toTargetDirection = targetPosition - transform.position;
         if (toTargetDirection.x > 0
             && Mathf.Abs(toTargetDirection.x) > 0.2f)   // 移动到目标位置，0.2f
         {
-            tempTarget = transform.TransformDirection(Vector3.right) * moveSpeed;
-            SetVelocity(VelocityType.X, tempTarget
+            tempVelocity = transform.TransformDirection(Vector3.right) * moveSpeed;
+            SetVelocity(VelocityType.X, tempVelocity
                         , "PedimentSpace");
         } else if (toTargetDirection.x < 0
             && Mathf.Abs(toTargetDirection.x) > 0.2f) {
-            tempTarget = transform.TransformDirection(Vector3.left) * moveSpeed;
-            SetVelocity(VelocityType.X, tempTarget
+            tempVelocity = transform.TransformDirection(Vector3.left) * moveSpeed;
+            SetVelocity(VelocityType.X, tempVelocity
                         , "PedimentSpace");
         }
     }
@@ -430,9 +430,7 @@ public class PositionMove : ZMonoBehaviour {
 
         if (controller.isGrounded) {
         } else {
-            VelocityType tempType = VelocityType.Y;
-            float tempX = 0;
-            SetVelocity(tempType, moveVelocity += new Vector3(tempX, -10 * Time.deltaTime, 0)
+            SetVelocity(VelocityType.Y, moveVelocity += new Vector3(0, -10 * Time.deltaTime, 0)
                         , "UsGravity");
 
         }
@@ -702,12 +700,12 @@ public class PositionMove : ZMonoBehaviour {
     public virtual void AttackEnemy(PlayersProperty State) {
         float tempStrenth = 0;
         if (this.gameObject.tag == "Player") {
-            int tempFrver = playerControl.ferverCount;
-            if (tempFrver > 35) {
-                tempFrver = 35;
+            int tempFerver = playerControl.ferverCount;
+            if (tempFerver > 35) {
+                tempFerver = 35;
             }
-            if (tempFrver > 0) {
-                tempStrenth = (tempFrver * 0.05f);
+            if (tempFerver > 0) {
+                tempStrenth = (tempFerver * 0.05f);
             }
         }
 
@@ -726,11 +724,11 @@ public class PositionMove : ZMonoBehaviour {
         for (int i = 0; i < State.Count; i++) {
             PlayersProperty tempProperty = ((GameObject)State[i]).GetComponent<PlayersProperty>();
             if (tempProperty.isDie == false) {
-                float tempInt = Mathf.Abs(this.transform.position.x
+                float nowDistance = Mathf.Abs(this.transform.position.x
                                           - ((GameObject)State[i]).transform.position.x);
                 if (tempDistance == -1
-                    || tempInt < tempDistance) {
-                    tempDistance = tempInt;
+                    || nowDistance < tempDistance) {
+                    tempDistance = nowDistance;
                     tempOrder = i;
                 }
             }
@@ -865,11 +863,11 @@ public class PositionMove : ZMonoBehaviour {
         for (int i = 0; i < attackAroundEnermy.Count; i++) {
             PlayersProperty tempProperty = ((GameObject)attackAroundEnermy[i]).GetComponent<PlayersProperty>();
             if (tempProperty.isDie == false) {
-                float tempInt = Mathf.Abs(this.transform.position.x
+                float nowDistance = Mathf.Abs(this.transform.position.x
                                           - ((GameObject)attackAroundEnermy[i]).transform.position.x);
                 if (tempDistance == -1
-                    || tempInt < tempDistance) {
-                    tempDistance = tempInt;
+                    || nowDistance < tempDistance) {
+                    tempDistance = nowDistance;
                     tempOrder = i;
                 }
             }
@@ -899,12 +897,12 @@ public class PositionMove : ZMonoBehaviour {
         for (int i = 0; i < playerControl.positionMove.Length; i++) {
             if (playerControl.positionMove[i].gameObject != this.gameObject
                 && playerControl.positionMove[i].playerProperty.isDie == false) {
-                float tempCount = Mathf.Abs(playerControl.positionMove[i].transform.position.x -
+                float nowDistance = Mathf.Abs(playerControl.positionMove[i].transform.position.x -
                                             transform.position.x);
                 if (tempObject == null
-                    || tempCount < tempDistance) {
+                    || nowDistance < tempDistance) {
                     tempObject = playerControl.positionMove[i].gameObject;
-                    tempDistance = tempCount;
+                    tempDistance = nowDistance;
                 }
             }
         }
