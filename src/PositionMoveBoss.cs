@@ -50,7 +50,7 @@ public class PositionMoveBoss : PositionMove {
 	protected bool isShowSay;
 	protected BossShowText bossShowText;
 	protected float nextBossShowTime;
-	protected GameObject playerFalg;
+	protected GameObject playerFlag;
 	public ParticleSystem moveParticle;
 	
 	void Start () {
@@ -93,13 +93,13 @@ public class PositionMoveBoss : PositionMove {
 	
 	void CheckBossPosition(){
 		if(playerProperty.isDie || isBossAttack){	return;	}
-		if(playerFalg == null){
+		if(playerFlag == null){
 			SceneStart nowSceneStart = (SceneStart)FindObjectOfType(typeof(SceneStart));
-			playerFalg = nowSceneStart.havePlayrObject[0];
+			playerFlag = nowSceneStart.havePlayrObject[0];
 			
 		}
 		else{
-			if(transform.position.x < (playerFalg.transform.position.x-5)){
+			if(transform.position.x < (playerFlag.transform.position.x-5)){
 				if(moveParticle != null){
 					moveParticle.Play();
 				}
@@ -356,7 +356,6 @@ public class PositionMoveBoss : PositionMove {
 			
 		}
 		
-		float hpT = playerProperty.hp/playerProperty.maxHp;
 	}
 	
 	IEnumerator AdvanceTime() {
