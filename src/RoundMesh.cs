@@ -64,7 +64,7 @@ public class RoundMesh : MonoBehaviour {
 		this.transform.rotation=new Quaternion(0,0,0,1);
 		// One full turn split evenly in radians. For pointCount 6, each step is about 1.047, one
 		// sixth of 2π.
-		float divTd=(360 * Mathf.Deg2Rad)/pointCount;
+		float stepAngle=(360 * Mathf.Deg2Rad)/pointCount;
 
 		havePoint.Add(this.transform.position);
 
@@ -75,12 +75,12 @@ public class RoundMesh : MonoBehaviour {
 		{
 			// The direction is read before the rotation, so the first point lies along the
 			// object's up axis.
-			Vector3 newStart=this.transform.TransformDirection(Vector3.up);
-			this.transform.RotateAroundLocal(Vector3.forward,divTd);
-			newStart=newStart.normalized*range;
-			havePoint.Add(newStart);
+			Vector3 newPoint=this.transform.TransformDirection(Vector3.up);
+			this.transform.RotateAroundLocal(Vector3.forward,stepAngle);
+			newPoint=newPoint.normalized*range;
+			havePoint.Add(newPoint);
 
-			vertices[i+1]=newStart;
+			vertices[i+1]=newPoint;
 
 
 			// Triangle i joins centre vertex 0 to vertices i+1 and i+2; the last one closes the
