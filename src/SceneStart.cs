@@ -60,10 +60,10 @@ public class SceneStart : MonoBehaviour {
             }
         }
     }
-	public void StartPlayer(int[] StatePlyerCount){
-		GameObject[] nowGameOvject = new GameObject[StatePlyerCount.Length];
-		playerControl.positionMove = new PositionMove[StatePlyerCount.Length];
-		for(int index = 0; index < StatePlyerCount.Length;index++){
+	public void StartPlayer(int[] StatePlayerCount){
+		GameObject[] nowGameObject = new GameObject[StatePlayerCount.Length];
+		playerControl.positionMove = new PositionMove[StatePlayerCount.Length];
+		for(int index = 0; index < StatePlayerCount.Length;index++){
             Vector3 nowCreateVector = transform.position  ;
             float NowXAdd =  Random.Range(-3f ,3f);
             float NowZAdd = Random.Range(0f,0.5f);
@@ -78,7 +78,7 @@ public class SceneStart : MonoBehaviour {
                 nowCreateVector += new Vector3(0f,0,1f  / 10);
             }
             
-			GameObject nowObject = Instantiate(playerPrefabs[StatePlyerCount[index]],nowCreateVector ,transform.rotation) as GameObject;
+			GameObject nowObject = Instantiate(playerPrefabs[StatePlayerCount[index]],nowCreateVector ,transform.rotation) as GameObject;
 			PositionMove nowPositionMove = nowObject.GetComponent<PositionMove>();
 			playerControl.positionMove[index] = nowPositionMove;
 			playerControl.AddPositionMove(nowPositionMove);
@@ -97,15 +97,15 @@ public class SceneStart : MonoBehaviour {
 					break;
 				}
 			}
-			for(int spaceIndex = 0; spaceIndex < nowGameOvject.Length; spaceIndex++){
-				if(nowGameOvject[spaceIndex] != null){
-					Physics.IgnoreCollision(nowObject.GetComponent<Collider>(),nowGameOvject[spaceIndex].GetComponent<Collider>());
+			for(int spaceIndex = 0; spaceIndex < nowGameObject.Length; spaceIndex++){
+				if(nowGameObject[spaceIndex] != null){
+					Physics.IgnoreCollision(nowObject.GetComponent<Collider>(),nowGameObject[spaceIndex].GetComponent<Collider>());
 				}
 			}
-			nowGameOvject[index] = nowObject;
+			nowGameObject[index] = nowObject;
 			havePlayrObject[index] = nowObject;
 			havePlayerProperty[index] = nowObject.GetComponent<PlayersProperty>();
-			havePlayerProperty[index].playerIndext = StatePlyerCount[index];
+			havePlayerProperty[index].playerIndext = StatePlayerCount[index];
 			if(index == 0){
 				positionMoveFlag = nowObject.GetComponent<PositionMoveFlag>();
 			}
