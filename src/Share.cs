@@ -39,8 +39,8 @@ public class Share : MonoBehaviour, ZDKListenInterface
 		{
 			if (shareLevel != -1)
 			{
-				string llevelstr = ZGameClass.GetShareString(shareLevel);
-				if (llevelstr == "0")
+				string levelStr = ZGameClass.GetShareString(shareLevel);
+				if (levelStr == "0")
 				{
 					ZGameClass.SetShareString(shareLevel, "1");
 					ZGameClass.ChangeGold(50);		//任务加钱
@@ -65,7 +65,7 @@ public class Share : MonoBehaviour, ZDKListenInterface
 		}
 		if (guiCamera != null)
 		{
-			guiCamera.ShowMessage(getStr, txtcl, State == "true" ? true : false);
+			guiCamera.ShowMessage(getStr, txtcl, State == "true");
 		}
 	}
 
