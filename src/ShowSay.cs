@@ -124,11 +124,11 @@ public class ShowSay : MonoBehaviour {
 					showSayList[i].isShow=false;
 					showSayList[i].showObject.SetActiveRecursively(false);
 				}
-				Vector3 newV3Deatet=MainCameraToGUICamera(showSayList[i].formObject.transform.position);
+				Vector3 newV3GUI=MainCameraToGUICamera(showSayList[i].formObject.transform.position);
 
 				Vector3 newV3=showSayList[i].showObject.transform.position;
-				newV3.x=newV3Deatet.x;
-				newV3.y=newV3Deatet.y;
+				newV3.x=newV3GUI.x;
+				newV3.y=newV3GUI.y;
 				// Every bubble is lifted 0.7 units above its character on the GUI camera, and its
 				// own z is kept.
 				newV3.y+=0.7f;
@@ -146,17 +146,17 @@ public class ShowSay : MonoBehaviour {
 		//P1
 		Vector3 newV3=MainCameraToGUICamera(player.transform.position);
 
-		Vector3 newMeshSize=meshBg.transform.position;
-		newMeshSize.x=newV3.x;
-		newMeshSize.y=newV3.y;
-		newMeshSize.y+=0.7f;
-		meshBg.transform.position=newMeshSize;
+		Vector3 newMeshPosition=meshBg.transform.position;
+		newMeshPosition.x=newV3.x;
+		newMeshPosition.y=newV3.y;
+		newMeshPosition.y+=0.7f;
+		meshBg.transform.position=newMeshPosition;
 
 		// The enemy is the target of the first player's PositionMove, looked up again on every
 		// call.
 		enemyObject=sceneStart.havePlayrObject[0].GetComponent<PositionMove>().enermyObject;
 
-		bool canShow=false;
+		bool canShowEnemy=false;
 		// Bubbles are not shown for the Lightning, P2 or Mafan player types. Those types and a
 		// missing enemy move the bubble to (-100, 0, 10).
 		if(enemyObject&&enemyObject.GetComponent<PlayersProperty>().playerType!=PlayerType.Lightning&&
@@ -164,19 +164,19 @@ public class ShowSay : MonoBehaviour {
 		   enemyObject.GetComponent<PlayersProperty>().playerType!=PlayerType.Mafan
 		   )
 		{
-			canShow=true;
+			canShowEnemy=true;
 		}
 
-		if(enemyObject&&canShow)
+		if(enemyObject&&canShowEnemy)
 		{
 			Vector3 newV3Enemy=MainCameraToGUICamera(enemyObject.transform.position);
 			
-			Vector3 newMeshEnemySize=enemyShow.transform.position;
-			newMeshEnemySize.x=newV3Enemy.x;
-			newMeshEnemySize.y=newV3Enemy.y;
-			newMeshEnemySize.y+=0.7f;
-			newMeshEnemySize.z=10f;
-			enemyShow.transform.position=newMeshEnemySize;
+			Vector3 newMeshEnemyPosition=enemyShow.transform.position;
+			newMeshEnemyPosition.x=newV3Enemy.x;
+			newMeshEnemyPosition.y=newV3Enemy.y;
+			newMeshEnemyPosition.y+=0.7f;
+			newMeshEnemyPosition.z=10f;
+			enemyShow.transform.position=newMeshEnemyPosition;
 		}
 		else
 		{
@@ -194,12 +194,10 @@ public class ShowSay : MonoBehaviour {
 	/// <param name="FormVector3">Form vector3.</param>
 	public Vector3 MainCameraToGUICamera(Vector3 FormVector3)
 	{
-		Vector3 nowVector3;
 		// The screen point keeps the main camera's depth as z, so the GUI camera returns a world
 		// point at that same distance from itself.
-		Vector3 vector3Deta=fromMainCamera.WorldToScreenPoint(FormVector3);
-		nowVector3=toGUICamera.ScreenToWorldPoint(vector3Deta);
-		return nowVector3;
+		Vector3 vector3Screen=fromMainCamera.WorldToScreenPoint(FormVector3);
+		return toGUICamera.ScreenToWorldPoint(vector3Screen);
 	}
 
 	/// <summary>
