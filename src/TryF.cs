@@ -32,16 +32,16 @@ public class TryF : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// turnState 0 gives false; any other value gives true. The flag is refreshed every frame.
-		isTryState=(turnState==0)?false:true;
+		isTryState=turnState!=0;
 
 		//P2 指向目前位置
 		if(isTurn)
 		{
 			Vector3 ToVector3=ToObject.transform.position-transform.position;
 			Vector3 NowVector3=transform.TransformDirection(Vector3.right);
-			float newf=Vector3.Angle(ToVector3,NowVector3);
+			float NowAngle=Vector3.Angle(ToVector3,NowVector3);
 
-			if(newf<90)
+			if(NowAngle<90)
 			{
 				transform.Rotate(Vector3.forward,-Time.deltaTime*speed);
 			}
@@ -70,13 +70,13 @@ public class TryF : MonoBehaviour {
 	[ContextMenu("TryToSuccess")]
 	private void TryToSuccess()
 	{
-		int haveX=1;
+		int haveSum=1;
 		// Adds 0 through 22 to a starting value of 1 and prints 254.
 		for(int i=0;i<23;i++)
 		{
-			haveX=haveX+i;
+			haveSum=haveSum+i;
 		}
-		print(haveX);
+		print(haveSum);
 
 	}
 
@@ -93,8 +93,8 @@ public class TryF : MonoBehaviour {
 	#region 是否发生碰撞.
 	public void T1(int State)
 	{
-		System.Type newTpye=(tt2.GetType()).GetInterface("TT");
-		if(newTpye!=null)
+		System.Type interfaceType=(tt2.GetType()).GetInterface("TT");
+		if(interfaceType!=null)
 		{
 		}
 		else
