@@ -58,9 +58,9 @@ public class TryMesh : MonoBehaviour
 		}
 		size.y += (showIndext-size.y) * Time.deltaTime*2;
 		
-		float A = Mathf.Abs(size.y-showIndext);
+		float nowDistance = Mathf.Abs(size.y-showIndext);
 		
-		if (A<0.1f)
+		if (nowDistance<0.1f)
 		{
 			if (((int)showIndext)==1)
 			{
