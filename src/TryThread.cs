@@ -9,7 +9,7 @@ public class TryThread : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		Thread T = new Thread(new ThreadStart(TreadT));
+		Thread T = new Thread(new ThreadStart(ThreadT));
 		T.Start();
 	}
 	
@@ -19,7 +19,7 @@ public class TryThread : MonoBehaviour
 	
 	}
 	
-	void TreadT()
+	void ThreadT()
 	{
 		Texture2D T = new Texture2D(128, 128);
 		byte[] Body = T.EncodeToPNG();
