@@ -24,16 +24,16 @@ public class ZCameraAdaptation : MonoBehaviour
 		scaleSize = new Vector2(normalSize.x * targetSize.y / normalSize.y, targetSize.y);
 		
 		
-		float KA = scaleSize.x / targetSize.x;
+		float NowScale = scaleSize.x / targetSize.x;
 		
-		cameraScale = KA;
+		cameraScale = NowScale;
 		
 		
 		
 		if ((normalSize.x / normalSize.y) > (targetSize.x / targetSize.y))
 		{
 			
-			camera.orthographicSize = camera.orthographicSize * KA;
+			camera.orthographicSize = camera.orthographicSize * NowScale;
 		}
 		
 	}
