@@ -43,8 +43,7 @@ public class ZFiled : MonoBehaviour
 		StreamReader Sr = new StreamReader(Application.dataPath + PathName);
 		while (!Sr.EndOfStream)
 		{
-			string D = Sr.ReadLine();
-			Str += D;
+			Str += Sr.ReadLine();
 		}
 		
 		Sr.Close();
@@ -87,11 +86,7 @@ public class ZFiled : MonoBehaviour
 			ChangeD[i] = (char)ChangeR[i];
 		}
 
-		string B = new string(ChangeD);
-
-
-
-		return B;
+		return new string(ChangeD);
 	}
 	
 	public static string Decryption(string Body, string KeyChain)
@@ -118,10 +113,6 @@ public class ZFiled : MonoBehaviour
 			ChangeD[i] = (char)ChangeR[i];
 		}
 
-		string B = new string(ChangeD);
-
-
-
-		return B;
+		return new string(ChangeD);
 	}
 }

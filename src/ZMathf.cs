@@ -11,9 +11,7 @@ public static class ZMathf
 		float ToDistance = ToEnd - ToStart;
 		float ToD = ToDistance * FormD;
 		
-		float Out = ToStart + ToD;
-		
-		return Out;
+		return ToStart + ToD;
 		
 	}
 }
