@@ -87,7 +87,7 @@ using System.Threading;
 		{
 			socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 			iepReceive = new IPEndPoint(IPAddress.Any, port);
-			ep = (EndPoint)iepReceive;
+			ep = iepReceive;
 			socket.Bind(iepReceive);
 			print ("Ready_Receive");
 			while(true)
@@ -109,8 +109,7 @@ using System.Threading;
 				}
 				catch(Exception ex)
 				{
-					string x=ex.ToString();
-					print(x);
+					print(ex.ToString());
 				}
 			return false;
 			
@@ -131,9 +130,8 @@ using System.Threading;
 			tlistener.Start();
 			while (allClient.Count<10) {
 				print ("WaitForClient```");
-				TcpClient wt = tlistener.AcceptTcpClient(); 
-				ReceiveClient a=new ReceiveClient(wt);
-				allClient.Add(a);
+				TcpClient acceptClient = tlistener.AcceptTcpClient(); 
+				allClient.Add(new ReceiveClient(acceptClient));
 				print("Client_Ok");
 			}
 			
@@ -142,9 +140,8 @@ using System.Threading;
 		}
 		string GetIp()
 		{
-			IPHostEntry ip=new IPHostEntry();
-			ip = Dns.GetHostByName(Dns.GetHostName());
-			return ip.AddressList [0].ToString ();
+			IPHostEntry hostEntry = Dns.GetHostByName(Dns.GetHostName());
+			return hostEntry.AddressList [0].ToString ();
 		}
 		public void StartLocalWifi()
 		{
@@ -162,15 +159,13 @@ using System.Threading;
 			
 			IPHostEntry myEntry = Dns.GetHostByName(State);
 			IPAddress[] address=myEntry.AddressList;
-			string Ip=(string)address[0].ToString();
-			return Ip;
+			return address[0].ToString();
 			
 		}
 		
 		public void SendMessage(byte[] StateMessage)
 		{
-			byte[] b = StateMessage;
-			ns.Write(b,0,b.Length);
+			ns.Write(StateMessage,0,StateMessage.Length);
 			
 		}
 		public void ReceiveMessage(string StateMessage)
@@ -205,8 +200,7 @@ using System.Threading;
 					if(client.Available>0){
 						byte[] mes=new byte[1024];
 						ns.Read(mes,0,1024);
-						string a=Encoding.Unicode.GetString(mes);
-						print(a);
+						print(Encoding.Unicode.GetString(mes));
 					}				
 				}		
 			}
