@@ -59,7 +59,7 @@ public class ZPackage : MonoBehaviour {
 	/// <param name="SendMes">Send mes.</param>
 	public static byte[] GetSendMes(byte[] SendMes){
 		byte[] newBytes = new byte[SendMes.Length + 4];
-		byte[] MesLenght = System.BitConverter.GetBytes ((int)(SendMes.Length+4));
+		byte[] MesLenght = System.BitConverter.GetBytes (SendMes.Length+4);
 		System.Array.Copy(MesLenght,0,newBytes,0,4);
 		System.Array.Copy(SendMes,0,newBytes,4,SendMes.Length);
 		return newBytes;
