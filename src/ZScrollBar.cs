@@ -48,7 +48,7 @@ public class ZScrollBar : MonoBehaviour
 	
 	public void StartShow()
 	{
-		UpdaeScrollBar();
+		UpdateScrollBar();
 	}
 	
 	public void SetScrollValue(float Value)
@@ -62,8 +62,6 @@ public class ZScrollBar : MonoBehaviour
 	{
 		if (Mathf.Abs(scrollValue-showValue)>0.0001f)
 		{
-			float showStep = (1f/colorCount)*0.1f;
-			
 			if (scrollValue-showValue>0)
 			{
 				showValue += Mathf.Abs(scrollValue-showValue)*Time.deltaTime;
@@ -73,7 +71,7 @@ public class ZScrollBar : MonoBehaviour
 				showValue += -Mathf.Abs(scrollValue-showValue)*Time.deltaTime;
 			}
 			
-			UpdaeScrollBar();
+			UpdateScrollBar();
 			isChangeValue = true;
 		}
 		else
@@ -83,14 +81,14 @@ public class ZScrollBar : MonoBehaviour
 			{
 				isChangeValue = false;
 				
-				UpdaeScrollBar();
+				UpdateScrollBar();
 			}
 			
 		}
 	}
 	
 	
-	void UpdaeScrollBar()
+	void UpdateScrollBar()
 	{
 		float showStep = (1f/colorCount);
 		
