@@ -127,20 +127,20 @@ public class ZSprite : MonoBehaviour {
     void UpdateMesh()
     {
 
-        Mesh check = new Mesh();
-        check.name = "AddMesh";
+        Mesh newMesh = new Mesh();
+        newMesh.name = "AddMesh";
 
 
         vertices = new Vector3[] { new Vector3(-1, +1, 0), new Vector3(+1, +1, 0), new Vector3(+1, -1, 0), new Vector3(-1, -1, 0) };
-        check.vertices = vertices;
+        newMesh.vertices = vertices;
 
         uvs = new Vector2[] { new Vector2(0, 1), new Vector2(1, 1), new Vector2(1, 0), new Vector2(0, 0) };
-        check.uv = uvs;
+        newMesh.uv = uvs;
 
         triangles = new int[]{
 							0,1,2,
 							2,3,0};
-        check.triangles = triangles; 
+        newMesh.triangles = triangles; 
 
 
         meshFilter = GetComponent<MeshFilter>();
@@ -153,8 +153,8 @@ public class ZSprite : MonoBehaviour {
             mesh = meshFilter.mesh;
         }
 
-        mesh = check;
-        meshFilter.mesh = check;
+        mesh = newMesh;
+        meshFilter.mesh = newMesh;
 
         //判断
         meshRenderer = GetComponent<MeshRenderer>();
