@@ -30,14 +30,14 @@ public class ShowBox : MonoBehaviour {
 			return;
 
 		//计算4个点
-		Vector3 up=this.transform.TransformDirection(Vector3.left);
+		Vector3 left=this.transform.TransformDirection(Vector3.left);
 		// Only the x of the left direction and the y of the up direction are used. With no
 		// rotation, point[0] is the top-left corner, range to the left and range up.
-		Vector3 right=this.transform.TransformDirection(Vector3.up);
-		point[0]=this.transform.localPosition+new Vector3((up.normalized*range).x,(right.normalized*range).y,0);
-		point[1]=this.transform.localPosition+new Vector3(-(up.normalized*range).x,(right.normalized*range).y,0);
-		point[2]=this.transform.localPosition+new Vector3(-(up.normalized*range).x,-(right.normalized*range).y,0);
-		point[3]=this.transform.localPosition+new Vector3((up.normalized*range).x,-(right.normalized*range).y,0);
+		Vector3 up=this.transform.TransformDirection(Vector3.up);
+		point[0]=this.transform.localPosition+new Vector3((left.normalized*range).x,(up.normalized*range).y,0);
+		point[1]=this.transform.localPosition+new Vector3(-(left.normalized*range).x,(up.normalized*range).y,0);
+		point[2]=this.transform.localPosition+new Vector3(-(left.normalized*range).x,-(up.normalized*range).y,0);
+		point[3]=this.transform.localPosition+new Vector3((left.normalized*range).x,-(up.normalized*range).y,0);
 		for(int i=0;i<point.Length;i++)
 		{
 			Gizmos.DrawWireSphere(point[i],pointRange);
