@@ -242,7 +242,7 @@ public enum operator_Type
 /// <summary>
 /// Hit count of a full command
 /// </summary>
-public enum TargetTpye
+public enum TargetType
 {
 	Targeting = 4
 }

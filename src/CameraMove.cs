@@ -133,12 +133,12 @@ public class CameraMove : MonoBehaviour {
 		camera.orthographicSize= Mathf.Lerp(camera.orthographicSize,ToSize*cameraScale,Time.deltaTime*changeSpeed);
 	}
 	
-	public void SetTarger(PositionMove State)
+	public void SetTarget(PositionMove State)
 	{
-		SetTarger(State,new Vector3(0,0,0));
+		SetTarget(State,new Vector3(0,0,0));
 	}
 	
-	public void SetTarger(PositionMove State,Vector3 Offset)
+	public void SetTarget(PositionMove State,Vector3 Offset)
 	{
 		offset = Offset;
 		flogPlayer = State;

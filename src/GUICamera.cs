@@ -258,8 +258,8 @@ public void MenuButton (){
 	ZSound.zSound.PlaySound("button",false,SourceType.FXSound);
 	ZSound.zSound.SetSoundState(1);
 	mainCamera.ReducePlayerNumber();
-	ZGameClass.SetGameState(1);
-	ZGameClass.menuShowPanel=1;
+	ZGameClass.SetGameState(GameState.Playing);
+	ZGameClass.menuShowPanel=(int)UIPanelType.Main;
 	ZGameClass.LoadScene("Menu");
 }
 
@@ -282,7 +282,7 @@ public void ContinueButton (){
 	
 	ZSound.zSound.PlaySound("button",false,SourceType.FXSound);
 	ZSound.zSound.TrySoundState(1);
-	ZGameClass.SetGameState(1);
+	ZGameClass.SetGameState(GameState.Playing);
 	stopPlane_0.Play(false);
 	stopPalne_1.Play(false);
 	stopShowBg.SetActiveRecursively(false);
@@ -316,7 +316,7 @@ public void FxStateButton(){
 	ChangeState(fxState,this.fxState);
 	zSound.SetSourceState(SourceType.FXSound,fxState);
 }
-public void WinTagGamenEnd (int State){
+public void WinTagGameEnd (int State){
 	GameEnd(State);
 	
 	if(TagWinGameEndEvent!=null){

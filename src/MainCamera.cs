@@ -59,7 +59,7 @@ IEnumerator StartDownTime (){
 }
 IEnumerator StartTime (){
 	yield return new WaitForSeconds(3);
-	ZGameClass.SetGameState(1);
+	ZGameClass.SetGameState(GameState.Playing);
 	canDown=true;
 	
 }

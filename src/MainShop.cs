@@ -408,7 +408,7 @@ public class MainShop : MonoBehaviour {
 			ZGameClass.shopShowPanel=0;	
 			UpdateShow();
 		}else{
-			ZGameClass.menuShowPanel=1;
+			ZGameClass.menuShowPanel=(int)UIPanelType.Main;
 			ZGameClass.LoadScene("Menu");
 		}
 	
@@ -418,7 +418,7 @@ public class MainShop : MonoBehaviour {
 	
 		ZSound.zSound.PlaySound("button");
 		
-		ZGameClass.menuShowPanel=1;
+		ZGameClass.menuShowPanel=(int)UIPanelType.Main;
 		ZGameClass.LoadScene("Menu");
 	
 	}

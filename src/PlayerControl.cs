@@ -1016,7 +1016,7 @@ public class PlayerControl : MonoBehaviour
         isFerver = State;
 
         guiCamera.SetIsFerver(isFerver);
-        if (ZGameClass.GameState == 1)
+        if (ZGameClass.GameState == GameState.Playing)
         {
             if (State == false)//打不到時給值
             {

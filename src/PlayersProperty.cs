@@ -202,7 +202,7 @@ public class PlayersProperty : MonoBehaviour {
 		hp += State; 
 	  
 		// 计算伤害声音
-		if(State < 0 && ZGameClass.GameState == 1 && !isPlayHarmSound)
+		if(State < 0 && ZGameClass.GameState == GameState.Playing && !isPlayHarmSound)
 		{
 			float tempHarmTime = ZSound.zSound.PlaySound(harmSound,false,SourceType.SoundEffect);
 			StartCoroutine("WaitHarmTime",tempHarmTime);

@@ -87,13 +87,13 @@ public class SceneStart : MonoBehaviour {
 			if(index == 0){
 				switch(LevelOptation.LevelTypes[ZGameClass.GetLevel()]){
 				case LevelType.FlagBattle:
-					cameraMove.SetTarger(nowPositionMove, new Vector3(5,0,0) );
+					cameraMove.SetTarget(nowPositionMove, new Vector3(5,0,0) );
 					break;
 				case LevelType.Normal:
-					cameraMove.SetTarger(nowPositionMove,new Vector3(0,0,0));
+					cameraMove.SetTarget(nowPositionMove,new Vector3(0,0,0));
 					break;
 				default:
-					cameraMove.SetTarger(nowPositionMove);
+					cameraMove.SetTarget(nowPositionMove);
 					break;
 				}
 			}

@@ -32,12 +32,12 @@ public class ShowPataText : MonoBehaviour
 			{
 				indextPon = State;
 			}
-			if (State == (int)TargetTpye.Targeting)
+			if (State == (int)TargetType.Targeting)
 			{
 				switch (playerControl.hitDrumsType)
 				{
-					case 0: indextPa = (int)TargetTpye.Targeting; break;
-					case 1: indextPon = (int)TargetTpye.Targeting; break;
+					case 0: indextPa = (int)TargetType.Targeting; break;
+					case 1: indextPon = (int)TargetType.Targeting; break;
 				}
 			}
 			if (LevelOptation.LevelTypes[ZGameClass.GetLevel()] == LevelType.PaAndRePa)
@@ -52,7 +52,7 @@ public class ShowPataText : MonoBehaviour
 			showString += ShowText.GetShowPonText((int)ZGameClass.gameLanguage, indextPon);
 			showLabel.text = showString;
 
-			if (State == (int)TargetTpye.Targeting)
+			if (State == (int)TargetType.Targeting)
 			{
 				nextHitTime = Time.time + 2f;
 			}
@@ -63,10 +63,10 @@ public class ShowPataText : MonoBehaviour
 		switch(playerControl.hitDrumsType)
 		{
 			case 0: //Pa_1
-				CheckShow((int)TargetTpye.Targeting);
+				CheckShow((int)TargetType.Targeting);
 			break;
 			case 1: //Pon_1
-				CheckShow((int)TargetTpye.Targeting);
+				CheckShow((int)TargetType.Targeting);
 			break;
 			default:
 				nextHitTime = Time.time;

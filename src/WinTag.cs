@@ -7,7 +7,7 @@ public class WinTag : MonoBehaviour {
 	void OnTriggerEnter(Collider Other){
 		if(Other.tag=="Player"&&!isWin){
 			isWin=true;
-			GameObject.FindGameObjectWithTag("GUICamera").GetComponent<GUICamera>().WinTagGamenEnd((int)GameStateType.Win);
+			GameObject.FindGameObjectWithTag("GUICamera").GetComponent<GUICamera>().WinTagGameEnd((int)GameStateType.Win);
 		}
 	}
 }

@@ -8,9 +8,9 @@ public class ZMessageCenter : MonoBehaviour {
 
 	}
 	List<byte[]> haveReMes=new List<byte[]>();
-	public delegate void delegateList(byte[] Mes);
+	public delegate void MessageDelegate(byte[] Mes);
 
-	public List<delegateList> haveEvent = new List<delegateList> ();
+	public List<MessageDelegate> haveEvent = new List<MessageDelegate> ();
 	// Update is called once per frame
 	void Update () {
 	

@@ -148,9 +148,9 @@ using System.Threading;
 			print ("StartLocalWifi");		
 			
 		}
-		public void StartLoaclBluetooth()
+		public void StartLocalBluetooth()
 		{
-			print ("StartLoaclBluetooth");
+			print ("StartLocalBluetooth");
 		}
 		
 		
