@@ -50,22 +50,22 @@ public class CameraMove : MonoBehaviour {
 		}
 		else
 		{
-			CheckCamerMove();
+			CheckCameraMove();
 		}
-		int CamerStateTemp = CheckSize();
+		int CameraStateTemp = CheckSize();
 		if(Time.time > nextCheckSizeTime)
 		{
-			if(CamerStateTemp == 0)
+			if(CameraStateTemp == 0)
 			{
 				nextCheckSizeTime = Time.time + 5;
 			}
-			cameraState = CamerStateTemp;
+			cameraState = CameraStateTemp;
 			
 		}
 		ChangeCameraSize();
 	}
 	
-	void CheckCamerMove()
+	void CheckCameraMove()
 	{
 		Vector3 ToVector = flogPlayer.transform.position - toTargetDistance;
 		Vector3 ToVector1 = ToVector;

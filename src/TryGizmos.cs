@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TryGiamos : MonoBehaviour {
+public class TryGizmos : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
